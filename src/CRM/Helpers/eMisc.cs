@@ -1,0 +1,9 @@
+namespace CRM
+{
+    public enum DoGridNewRowType
+    {
+        Append,
+        Insert,
+        InsertBelow
+    }
+}

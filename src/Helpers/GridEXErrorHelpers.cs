@@ -1,0 +1,10 @@
+namespace Eisk.Helpers
+{
+    public enum ChkGridItemsErrorTypeErrorType
+    {
+        None,
+        NoBarcode,
+        EmptyString,
+        OverLength
+    }
+}

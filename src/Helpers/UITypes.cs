@@ -1,0 +1,9 @@
+namespace Eisk.Helpers
+{
+    public enum MessageType
+    {
+        Success,
+        Error,
+        Notice
+    }
+}

@@ -1,0 +1,151 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Management;
+using System.Drawing.Imaging;
+using System.IO.Compression;
+
+namespace CRM.Helpers
+{
+    public class AutoBackup
+    {
+        //----------------------------------------
+        public bool isBackupDB { get; set; }
+        public bool isBackupConfig { get; set; }
+        public bool isRestoreDB { get; set; }
+        public bool isRestoreConfig { get; set; }
+        public string systemDirectory { get; set; }
+        public int AutoBackDays { get; set; }
+        public string DBFile { get; set; }
+        public string created { get; set; }
+        public string AutoBackupFolder { get; set; }
+        public string BackupFileKeyName { get; set; }
+        public string BackupFileName { get; set; }
+        public string SysExeName = "TripleCRM";
+        public string RestoreFileName { get; set; }
+        //-----------------------------------------
+        //Constructor
+        //-----------------------------------------
+        public AutoBackup()
+        {
+
+            frmAboutBox frmP = new frmAboutBox();
+            string ProdName = frmP.AssemblyProduct;
+
+            systemDirectory = AppDomain.CurrentDomain.BaseDirectory;
+             
+            AutoBackDays = 7;
+            AutoBackupFolder = this.systemDirectory;
+            BackupFileKeyName = ProdName;  
+            BackupFileName = "";
+             
+            isBackupDB = true;
+            isBackupConfig = true;
+            isRestoreDB = true;
+            isRestoreConfig = true;
+        }
+        public bool Backup()
+        {
+            try
+            {
+                //Folder to hold the backup
+                string sourcepath = Path.GetDirectoryName(DBFile);
+                string filename = Path.GetFileName(DBFile);
+                string dbpath = sourcepath + "\\" + "~temp";
+                EEFiles _fn = new EEFiles();
+                _fn.CreateDirectory(dbpath);
+
+                if (isBackupDB)
+                {
+                    File.Copy(DBFile, dbpath + "\\" + filename, true);
+                }
+                if (isBackupConfig)
+                {
+                    File.Copy(this.systemDirectory + "\\" + SysExeName + ".exe.config", dbpath + "\\" + SysExeName + ".exe.config", true);
+                }
+                _fn.CompressDirectory(dbpath, this.BackupFileName);
+                Directory.Delete(dbpath, true);
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+            return true;
+
+        }
+        public bool DeleteOldBackups()
+        {
+            try
+            {
+                string[] files = Directory.GetFiles(this.AutoBackupFolder, this.BackupFileKeyName + "*" + ".gz");
+                foreach (string items in files)
+                {
+                    //Get filename_yyyyMMdd
+                    string filedate = Path.GetFileNameWithoutExtension(items).Replace(this.BackupFileKeyName, "").Replace("/", "");
+                    if (filedate.Length == 8)
+                    {
+                        DateTime createdDate;
+                        if (!DateTime.TryParseExact(created, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out createdDate))
+                        {
+                            createdDate = DateTime.Today;
+                        }
+                         
+                        DateTime backupDate;
+                        if ((DateTime.TryParseExact(filedate, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out backupDate) && (createdDate.AddDays(AutoBackDays * -1) > backupDate)))
+                        {
+                            File.Delete(this.AutoBackupFolder + @"\" + this.BackupFileKeyName + filedate + ".gz");
+                        }
+                    }
+                } 
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+            return true;
+        }
+        public bool Restore()
+        {
+            try
+            {
+                //Folder to hold the backup
+                string sourcepath = Path.GetDirectoryName(DBFile);
+                string filename = Path.GetFileName(DBFile);
+                string dbpath = sourcepath + "\\" + "~temp";
+                EEFiles _fn = new EEFiles();
+                _fn.CreateDirectory(dbpath);
+                _fn.DecompressToDirectory(this.RestoreFileName, dbpath);
+                 
+                if (isRestoreDB)
+                {
+                    if (File.Exists(dbpath + "\\" + filename))
+                    {
+                        File.Copy(dbpath + "\\" + filename, DBFile, true);
+                    }
+                    else
+                    {
+                        return false;
+                    }
+                }
+                if (isRestoreConfig)
+                {
+                    if (File.Exists(dbpath + "\\" + SysExeName + ".exe.config"))
+                    {
+                        File.Copy(dbpath + "\\" + SysExeName + ".exe.config", this.systemDirectory + "\\" + SysExeName + ".exe.config", true);
+                    }
+                    else
+                    {
+                        return false;
+                    }
+                }
+                Directory.Delete(dbpath, true);
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+            return true;
+
+        }
+    }
+}

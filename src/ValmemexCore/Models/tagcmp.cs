@@ -1,0 +1,23 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace CRM.Models
+{
+    [Table("tagcmp")]
+    public class tagcmp
+    {
+        [Key]
+        public virtual int tagcmpId { get; set; }
+        public virtual string tagcmpcode { get; set; }
+        public virtual string tagcmpd { get; set; }
+        public virtual string subcat { get; set; }
+        public virtual string note { get; set; }
+        public virtual string note1 { get; set; }
+        public virtual bool isuse { get; set; }
+        public virtual int? createdby { get; set; }
+        public virtual DateTime? created { get; set; }
+        public virtual int? updatedby { get; set; }
+        public virtual DateTime? updated { get; set; }
+    }
+}
