@@ -3,8 +3,6 @@ namespace CRM.Models {
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
-	using System.Data.Entity;
-	using System.Data.Entity.Infrastructure;
 	using System.Data.Common;
 
 	[Table("employees")]   

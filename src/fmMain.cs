@@ -1,0 +1,71 @@
+using System;
+using System.Data.OleDb;
+using System.Linq;
+using System.Windows.Forms;
+using CRM.Helpers;
+
+namespace CRM
+{
+    /// <summary>
+    /// 主畫面: MDI 容器、功能選單與各作業共用的狀態列
+    /// </summary>
+    public class fmMain : Form
+    {
+        public static string FSystemName { get { return "LanvoVan"; } }
+
+        public MenuStrip menuMain = new MenuStrip();
+        public StatusStrip statusMain = new StatusStrip();
+
+        public fmMain()
+        {
+            Name = "fmMain";
+            Text = FSystemName;
+            IsMdiContainer = true;
+            WindowState = FormWindowState.Maximized;
+            MainMenuStrip = menuMain;
+            foreach (string item in new[] { "FormInfo", "TxtBoxInputInfo", "MultilineInfo", "GridInfo", "RStatusInfo" })
+            {
+                statusMain.Items.Add(new ToolStripStatusLabel { Name = item, Spring = item == "FormInfo", TextAlign = System.Drawing.ContentAlignment.MiddleLeft });
+            }
+            Controls.Add(statusMain);
+            Controls.Add(menuMain);
+            SetGlobals();
+        }
+
+        /// <summary>
+        /// 系統共用變數: 語系、登入人員(員工資料第一筆)
+        /// </summary>
+        private void SetGlobals()
+        {
+            Globals.SystemName = FSystemName;
+            string language = Program.appconfig.GetAppSetting("Language");
+            Globals.Language = language == "" ? Globals.Cht : language;
+            Models.employees emp = new employeesBLL().GetEmp();
+            if (emp != null)
+            {
+                Globals.LoginUserId = emp.empId;
+                Globals.LoginUserNo = emp.empno;
+                Globals.LoginUserName = emp.empname;
+                Globals.LoginPID = emp.empno;
+                Globals.LoginisAdmin = true;
+            }
+            Globals.EMessages = new EMessages(new OleDbConnection(DB.strcnndapper));
+        }
+
+        /// <summary>
+        /// 開啟作業: 已開啟則帶到前面
+        /// </summary>
+        public T ShowForm<T>() where T : Form, new()
+        {
+            T frm = MdiChildren.OfType<T>().FirstOrDefault();
+            if (frm == null)
+            {
+                frm = new T();
+                frm.MdiParent = this;
+            }
+            frm.Show();
+            frm.Activate();
+            return frm;
+        }
+    }
+}
