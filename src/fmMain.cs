@@ -14,6 +14,9 @@ namespace CRM
         public static string FSystemName { get { return "LanvoVan"; } }
 
         public MenuStrip menuMain = new MenuStrip();
+        public ToolStripMenuItem menuData = new ToolStripMenuItem("基本資料");
+        public ToolStripMenuItem menuStock = new ToolStripMenuItem("進銷存");
+        public ToolStripMenuItem menuReport = new ToolStripMenuItem("報表");
         public StatusStrip statusMain = new StatusStrip();
 
         public fmMain()
@@ -27,6 +30,8 @@ namespace CRM
             {
                 statusMain.Items.Add(new ToolStripStatusLabel { Name = item, Spring = item == "FormInfo", TextAlign = System.Drawing.ContentAlignment.MiddleLeft });
             }
+            menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
+            // 功能選單: 每個作業一行
             Controls.Add(statusMain);
             Controls.Add(menuMain);
             SetGlobals();
@@ -50,6 +55,11 @@ namespace CRM
                 Globals.LoginisAdmin = true;
             }
             Globals.EMessages = new EMessages(new OleDbConnection(DB.strcnndapper));
+        }
+
+        private void AddMenu(ToolStripMenuItem menu, string text, Action open)
+        {
+            menu.DropDownItems.Add(text, null, (sender, e) => open());
         }
 
         /// <summary>
