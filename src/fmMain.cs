@@ -32,6 +32,7 @@ namespace CRM
             }
             menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
             // 功能選單: 每個作業一行
+            AddMenu(menuData, "客戶/供應商", () => ShowForm<frmCmp>());
             Controls.Add(statusMain);
             Controls.Add(menuMain);
             SetGlobals();
