@@ -92,7 +92,7 @@ namespace CRM
                     if (cboxTagCmp.SelectedItems[i].ToString() != "")
                     {
                         if (result == "" ) result = "|";
-                        int tagcmpId = new tagcmpBLL().GetItemByDesc(cboxTagCmp.SelectedItems[i].ToString("")).tagcmpId;
+                        int tagcmpId = new tagcmpBLL().GetItemByCode(cboxTagCmp.SelectedItems[i].ToString("")).tagcmpId;
                         result = result + tagcmpId.ToString() + "|";
                     }
                 }
@@ -393,7 +393,7 @@ namespace CRM
                 {
                     if (cboxQryTagCmp1.SelectedItems[i].ToString() != "")
                     {
-                        cTagCmp = "|" + new tagcmpBLL().GetItemByDesc(cboxQryTagCmp1.SelectedItems[i].ToString("")).tagcmpId.ToString() + "|";
+                        cTagCmp = "|" + new tagcmpBLL().GetItemByCode(cboxQryTagCmp1.SelectedItems[i].ToString("")).tagcmpId.ToString() + "|";
                         sqlWhere += " a.tagcmp like " + "'%" + cTagCmp + "%'";
                     }
                     if (i != cboxQryTagCmp1.SelectedItems.Count - 1)
