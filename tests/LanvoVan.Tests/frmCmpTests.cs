@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CRM;
+using Dapper;
+using FarPoint.Win.Spread;
+using Xunit;
+
+namespace LanvoVan.Tests
+{
+    /// <summary>客戶/供應商 (frmCmp): add and save, the duplicate-code check, the business-date filter of the query.</summary>
+    public class frmCmpTests : AppTest
+    {
+        static object Field(frmCmp frm, string name) =>
+            typeof(frmCmp).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+
+        static void Fill(frmCmp frm, string name, string text) => ((Control)Field(frm, name)).Text = text;
+
+        static void Call(frmCmp frm, string name, params object[] args) =>
+            typeof(frmCmp).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
+
+        static void Exec(string sql, object param = null)
+        {
+            using (var db = new OleDbConnection(DB.strcnndapper)) db.Execute(sql, param);
+        }
+
+        static int NewCmp(string code)
+        {
+            Exec("insert into cmp (cmpcode, cmpname, cmpsname) values (@code, @code, @code)", new { code });
+            return new cmpBLL().GetItemByCode(code).cmpId;
+        }
+
+        [Fact]
+        public void AddFillSaveReadBack()
+        {
+            Exec("insert into cmptype (cmptypecode, cmptyped) values ('TCUST', '測試客戶')");
+            Exec("insert into terms (termscode, termsd) values ('TM30', '月結30天')");
+            Exec("insert into paytype (paytypecode, paytyped) values ('TCASH', '現金')");
+            Exec("insert into tagcmp (tagcmpcode, tagcmpd) values ('TVIP', '重要客戶')");
+            var frm = Open<frmCmp>();
+
+            frm.btnAddNew_Click(null, EventArgs.Empty);
+            Fill(frm, "txtCmpCode", "A001");
+            Fill(frm, "txtCmpName", "大同貿易");
+            Fill(frm, "txtCmpType", "TCUST");
+            Fill(frm, "txtTerms", "TM30");
+            Fill(frm, "txtPayType", "TCASH");
+            Fill(frm, "txtPhone", "02-2345-6789");
+            Fill(frm, "txtAddress", "台北市中山路1號");
+            Fill(frm, "txtTagCmp", "TVIP");
+            Call(frm, "txtTag_KeyDown", Field(frm, "txtTagCmp"), new KeyEventArgs(Keys.Return));
+            frm.btnSaveChange_Click(null, EventArgs.Empty);
+
+            var cmp = new cmpBLL().GetItemByCode("A001");
+            Assert.NotNull(cmp);
+            Assert.Equal("大同貿易", cmp.cmpsname);
+            Assert.Equal("02-2345-6789", cmp.phone);
+            Assert.Equal(new cmptypeBLL().GetItemByCode("TCUST").cmptypeId, cmp.cmptypeId);
+            Assert.Equal(new termsBLL().GetItemByCode("TM30").termsId, cmp.termsId);
+            Assert.Equal(new paytypeBLL().GetItemByCode("TCASH").paytypeId, cmp.paytypeId);
+            Assert.Equal("|" + new tagcmpBLL().GetItemByCode("TVIP").tagcmpId + "|", cmp.tagcmp);
+            Assert.Equal(0, frm.myform.TBStatus);
+        }
+
+        [Fact]
+        public void DuplicateCodeIsRefused()
+        {
+            Exec("insert into cmptype (cmptypecode, cmptyped) values ('TCUST', '測試客戶')");
+            NewCmp("A001");
+            var frm = Open<frmCmp>();
+
+            frm.btnAddNew_Click(null, EventArgs.Empty);
+            Fill(frm, "txtCmpCode", "A001");
+            Fill(frm, "txtCmpName", "另一家公司");
+            Fill(frm, "txtCmpType", "TCUST");
+            frm.btnSaveChange_Click(null, EventArgs.Empty);
+
+            Assert.Contains(Messages, m => m.Contains("代碼已存在"));
+            Assert.Equal(1, new cmpBLL().GetItemCountByCode("A001"));
+            Assert.Equal(1, frm.myform.TBStatus);
+        }
+
+        [Fact]
+        public void QueryFiltersByBusinessDate()
+        {
+            int recent = NewCmp("RECENT"), old = NewCmp("OLD");
+            Exec("insert into so1 (cmpId, orderdate) values (@cmpId, @orderdate)", new { cmpId = recent, orderdate = DateTime.Today.AddDays(-10) });
+            Exec("insert into po1 (cmpId, orderdate) values (@cmpId, @orderdate)", new { cmpId = old, orderdate = DateTime.Today.AddMonths(-8) });
+            var frm = Open<frmCmp>();
+            var sdQry = (SheetView)Field(frm, "sdQry");
+            Func<string[]> codes = () => Enumerable.Range(0, sdQry.RowCount).Select(r => sdQry.GetText(r, frmCmp.sdQCols.cmpcode)).ToArray();
+
+            Call(frm, "btnBiz1Mth_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "RECENT" }, codes());
+
+            Call(frm, "btnNoBiz6Mth_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "OLD" }, codes());
+        }
+    }
+}
