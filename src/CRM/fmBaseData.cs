@@ -733,7 +733,7 @@ namespace CRM
 
         #region DisplayMessageBoxAdv
 
-        public DialogResult DisplayMessageBoxAdv(string CaptionText, string bdyText, BtnType btnType, IconType iconType, String fmname = "")
+        public DialogResult DisplayMessageBoxAdv(string CaptionText, string bdyText, BtnType btnType = BtnType.OK, IconType iconType = IconType.Info, String fmname = "")
         {
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.OK;
             Syncfusion.Windows.Forms.MessageBoxAdv.Office2013Theme = Syncfusion.Windows.Forms.Office2013Theme.Colorful;

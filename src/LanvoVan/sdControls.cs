@@ -608,10 +608,11 @@ namespace CRM
                 sd.SetActiveCell(0, startCol);
             }
         }
-        public void GetViewportTopRow()
+        public int GetViewportTopRow()
         {
             //Get the top view port row.
             ViewportTopRow = ssn.GetViewportTopRow(0, 0);
+            return ViewportTopRow;
         }
         public void SetViewportTopRow(int ActiveRowIndex, int ActiveColIndex)
         {
