@@ -9,7 +9,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using GrapeCity.Win.Spread.InputMan.CellType;
 using GrapeCity.Win.Spread.InputMan.CellType.Fields;
-using PInvoke;
 using Syncfusion.Windows.Forms.Tools;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using CRM.Models;
 using Dapper;
-using Syncfusion.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -4,7 +4,6 @@ using FarPoint.Win.Spread;
 using System.Drawing;
 using Dapper;
 using CRM.Models;
-using Syncfusion.Drawing;
 
 namespace CRM
 {

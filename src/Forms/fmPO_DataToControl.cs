@@ -4,7 +4,6 @@ using System.Text;
 using FarPoint.Win.Spread;
 using Dapper;
 using CRM.Models;
-using CRM.Extensions.FpSpreadExtensions;
 using ExtensionMethods;
 
 namespace CRM

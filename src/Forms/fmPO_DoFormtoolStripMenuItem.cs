@@ -2,16 +2,9 @@ using System;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.DrawingSpace;
-using Syncfusion.Windows.Tools.Controls;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
-using Syncfusion.Grouping;
-using Syncfusion.GridHelperClasses;
 using Dapper;
 using CRM.Models;
-using CRM.Extensions.FpSpreadExtensions;
 using ExtensionMethods;
 
 namespace CRM

@@ -5,13 +5,9 @@ using System.Linq;
 using System.Transactions;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.DrawingSpace;
-using Syncfusion.Windows.Tools.Controls;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Grid;
 using Dapper;
 using CRM.Models;
-using CRM.Extensions.FpSpreadExtensions;
 using ExtensionMethods;
 
 namespace CRM

@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.DrawingSpace;
-using Syncfusion.Windows.Tools.Controls;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Grid;
 using Dapper;
 using CRM.Models;
-using CRM.Extensions.FpSpreadExtensions;
 using ExtensionMethods;
 
 namespace CRM

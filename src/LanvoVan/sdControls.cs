@@ -4,7 +4,6 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using Syncfusion.Windows.Forms.Glass;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Dapper;
 
-using WindowsFormsApplication1;
-using EFConnection;
-using FunctionR;
 using CRM.Models;
 using ExtensionMethods;
 

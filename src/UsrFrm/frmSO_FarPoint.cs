@@ -4,15 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using sdControls;
-using BaseDao;
-using GrapeCity.Win.Input;
 using ExtensionMethods;
-using TXTextControl;
-using TXSpell;
 using System.Linq;
 using CRM.Models;
-using ExcelAccess;
 using Syncfusion.Windows.Forms.Tools;
 
 namespace CRM

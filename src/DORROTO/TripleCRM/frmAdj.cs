@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.DrawingSpace;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win;
 using System.Windows.Forms;

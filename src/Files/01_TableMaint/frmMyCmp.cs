@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using ExtensionMethods;
-using GrapeCity.Win.Input;
 
 namespace CRM
 {

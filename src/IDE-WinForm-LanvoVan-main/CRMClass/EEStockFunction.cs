@@ -4,7 +4,6 @@ using System.Text;
 using Dapper;
 using ExtensionMethods;
 using System.Windows.Forms;
-using Solid.Crypto;
 using System.Linq;
 using FarPoint.Excel;
 using FarPoint.Win;

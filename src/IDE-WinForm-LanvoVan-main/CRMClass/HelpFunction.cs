@@ -4,7 +4,6 @@ using CRM.Models;
 using Dapper;
 using ExtensionMethods;
 using System.Windows.Forms;
-using Solid.Crypto;
 using System.Drawing;
 using System.Linq;
 using FarPoint.Excel;

@@ -6,7 +6,6 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using Solid.Crypto;
 using System.Drawing;
 using System.Windows.Forms;
 

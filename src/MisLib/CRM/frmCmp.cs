@@ -2,7 +2,6 @@ namespace CRM
 {
     using FarPoint.Win.Spread.CellType;
     using FarPoint.Win.Spread.Model;
-    using Syncfusion.Windows.Forms.Grid;
     using FarPoint.Win.Spread;
     using CRM.Models;
     using FarPoint.Win;

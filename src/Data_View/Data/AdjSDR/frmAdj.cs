@@ -1,9 +1,6 @@
-using AutoUpdaterDotNET;
-using FPUtil;
 using System.Windows.Forms;
 using Dapper;
 using static CRM.sdControls;
-using CRM.Model;
 
 namespace CRM
 {

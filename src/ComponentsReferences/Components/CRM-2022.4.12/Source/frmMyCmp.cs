@@ -13,9 +13,7 @@ using FarPoint.Win;
 using System.Management;
 
 using Syncfusion.Windows.Forms;
-using ControlEx;
 using CRM.Models;
-using CRM.Data;
 using ExtensionMethods;
 
 namespace CRM
