@@ -1066,6 +1066,7 @@ namespace CRM
             this.btnClear.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnClear.Font = new System.Drawing.Font("Arial Unicode MS", 11.25F);
             this.btnClear.ForeColor = System.Drawing.Color.FromArgb(239, 239, 239);
+            this.btnClear.Image = ((System.Drawing.Image)(resources.GetObject("btnClear.Image")));
             this.btnClear.IsBackStageButton = false;
             this.btnClear.Location = new System.Drawing.Point(1168, 11);
             this.btnClear.MetroColor = System.Drawing.Color.Transparent;
@@ -2106,6 +2107,7 @@ namespace CRM
             this.BackColor = System.Drawing.Color.FromArgb(239, 239, 239);
             this.ClientSize = new System.Drawing.Size(1203, 693);
             this.Controls.Add(this.pnlForm);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "frmCmp";
             this.Text = "客戶/供應商/通路";
