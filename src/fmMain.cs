@@ -1,5 +1,6 @@
 using System;
 using System.Data.OleDb;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CRM.Helpers;
@@ -34,7 +35,40 @@ namespace CRM
             // 功能選單: 每個作業一行
             Controls.Add(statusMain);
             Controls.Add(menuMain);
+            DoDBUpdate();
             SetGlobals();
+            DoAutoBackup();
+        }
+
+        /// <summary>
+        /// 資料庫更新批次: 依序執行, 每一版只做一次(記錄於 apsettings)
+        /// </summary>
+        private void DoDBUpdate()
+        {
+            EEDBBatch batch = new EEDBBatch();
+            batch.DoDBUpdate202106();
+            batch.DoDBUpdate202110();
+            batch.DoDBUpdate202112();
+            batch.DoDBUpdate202203();
+        }
+
+        /// <summary>
+        /// 自動備份資料庫與設定檔到 AutoBackUpDBPath 資料夾(安裝程式寫入), 並刪除過期的備份
+        /// </summary>
+        private void DoAutoBackup()
+        {
+            string folder = Program.appconfig.GetAppSetting("AutoBackUpDBPath");
+            if (folder == "")
+            {
+                return;
+            }
+            AutoBackup backup = new AutoBackup();
+            backup.DBFile = Path.Combine(backup.systemDirectory, Program.appconfig.GetConnectionString("dbcur"));
+            backup.AutoBackupFolder = folder;
+            backup.created = DateTime.Today.ToString("yyyyMMdd");
+            backup.BackupFileName = Path.Combine(folder, backup.BackupFileKeyName + backup.created + ".gz");
+            backup.Backup();
+            backup.DeleteOldBackups();
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace CRM.Helpers
         public string AutoBackupFolder { get; set; }
         public string BackupFileKeyName { get; set; }
         public string BackupFileName { get; set; }
-        public string SysExeName = "TripleCRM";
+        public string SysExeName = "LanvoVan";
         public string RestoreFileName { get; set; }
         //-----------------------------------------
         //Constructor
@@ -51,17 +51,17 @@ namespace CRM.Helpers
                 //Folder to hold the backup
                 string sourcepath = Path.GetDirectoryName(DBFile);
                 string filename = Path.GetFileName(DBFile);
-                string dbpath = sourcepath + "\\" + "~temp";
+                string dbpath = sourcepath + Path.DirectorySeparatorChar + "~temp";
                 EEFiles _fn = new EEFiles();
                 _fn.CreateDirectory(dbpath);
 
                 if (isBackupDB)
                 {
-                    File.Copy(DBFile, dbpath + "\\" + filename, true);
+                    File.Copy(DBFile, dbpath + Path.DirectorySeparatorChar + filename, true);
                 }
                 if (isBackupConfig)
                 {
-                    File.Copy(this.systemDirectory + "\\" + SysExeName + ".exe.config", dbpath + "\\" + SysExeName + ".exe.config", true);
+                    File.Copy(this.systemDirectory + Path.DirectorySeparatorChar + SysExeName + ".exe.config", dbpath + Path.DirectorySeparatorChar + SysExeName + ".exe.config", true);
                 }
                 _fn.CompressDirectory(dbpath, this.BackupFileName);
                 Directory.Delete(dbpath, true);
@@ -93,7 +93,7 @@ namespace CRM.Helpers
                         DateTime backupDate;
                         if ((DateTime.TryParseExact(filedate, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out backupDate) && (createdDate.AddDays(AutoBackDays * -1) > backupDate)))
                         {
-                            File.Delete(this.AutoBackupFolder + @"\" + this.BackupFileKeyName + filedate + ".gz");
+                            File.Delete(this.AutoBackupFolder + Path.DirectorySeparatorChar + this.BackupFileKeyName + filedate + ".gz");
                         }
                     }
                 } 
@@ -111,16 +111,16 @@ namespace CRM.Helpers
                 //Folder to hold the backup
                 string sourcepath = Path.GetDirectoryName(DBFile);
                 string filename = Path.GetFileName(DBFile);
-                string dbpath = sourcepath + "\\" + "~temp";
+                string dbpath = sourcepath + Path.DirectorySeparatorChar + "~temp";
                 EEFiles _fn = new EEFiles();
                 _fn.CreateDirectory(dbpath);
                 _fn.DecompressToDirectory(this.RestoreFileName, dbpath);
                  
                 if (isRestoreDB)
                 {
-                    if (File.Exists(dbpath + "\\" + filename))
+                    if (File.Exists(dbpath + Path.DirectorySeparatorChar + filename))
                     {
-                        File.Copy(dbpath + "\\" + filename, DBFile, true);
+                        File.Copy(dbpath + Path.DirectorySeparatorChar + filename, DBFile, true);
                     }
                     else
                     {
@@ -129,9 +129,9 @@ namespace CRM.Helpers
                 }
                 if (isRestoreConfig)
                 {
-                    if (File.Exists(dbpath + "\\" + SysExeName + ".exe.config"))
+                    if (File.Exists(dbpath + Path.DirectorySeparatorChar + SysExeName + ".exe.config"))
                     {
-                        File.Copy(dbpath + "\\" + SysExeName + ".exe.config", this.systemDirectory + "\\" + SysExeName + ".exe.config", true);
+                        File.Copy(dbpath + Path.DirectorySeparatorChar + SysExeName + ".exe.config", this.systemDirectory + Path.DirectorySeparatorChar + SysExeName + ".exe.config", true);
                     }
                     else
                     {
