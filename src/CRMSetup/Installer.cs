@@ -16,7 +16,8 @@ namespace CRM
         {
             base.Install(stateSaver);
 
-            string targetDir = Context.Parameters["targetdir"];
+            // Mono 的 installutil 不傳 Context: 安裝目錄即 LanvoVan.exe 所在的資料夾
+            string targetDir = Context != null ? Context.Parameters["targetdir"] : Path.GetDirectoryName(GetType().Assembly.Location) + Path.DirectorySeparatorChar;
             string exePath = string.Format("{0}LanvoVan.exe", targetDir);
             try
             {
@@ -29,7 +30,6 @@ namespace CRM
                     "Provider=Microsoft.ACE.OLEDB.12.0;data source=" + strPath + "LanvoVan.accdb";
                 oConfiguration.ConnectionStrings.ConnectionStrings["dbcur"].ProviderName = "System.Data.OleDb";
 
-                oConfiguration.Save();
                 oConfiguration.AppSettings.Settings.Remove("AutoBackUpDBPath");
                 oConfiguration.AppSettings.Settings.Add("AutoBackUpDBPath", strPath);
                 oConfiguration.Save();
