@@ -35,7 +35,7 @@ namespace CRM
 
         #region cmpclass
 
-        System.Data.OleDb.OleDbConnection db = new System.Data.OleDb.OleDbConnection(DB.strcnndapper);
+        OleDbConnection db = new OleDbConnection(DB.strcnndapper);
         EEFunction EEF = new EEFunction();
         EEBaseFunction EEBF = new EEBaseFunction();
         Eisk.Helpers.Checker checker = new Eisk.Helpers.Checker();

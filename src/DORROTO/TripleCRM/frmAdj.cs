@@ -101,7 +101,7 @@ namespace CRM
         private Syncfusion.Windows.Forms.Tools.TextBoxExt txtQryAdjTyped;
         private Syncfusion.Windows.Forms.Tools.TextBoxExt txtQryAdjType;
 
-        System.Data.OleDb.OleDbConnection db = new System.Data.OleDb.OleDbConnection(CRM.DB.strcnndapper);
+        OleDbConnection db = new OleDbConnection(CRM.DB.strcnndapper);
         CRM.EEFunction EEF = new EEFunction();
         CRM.EEBaseFunction EEBF = new EEBaseFunction();
         CRM.EEStockFunction EEStk = new EEStockFunction();

@@ -15,7 +15,7 @@ namespace CRM
         private int iRowIndexEnd = 0;
         private int iColIndexEnd = 0;
 
-        private System.Data.OleDb.OleDbConnection db = new System.Data.OleDb.OleDbConnection(DB.strcnndapper);
+        private OleDbConnection db = new OleDbConnection(DB.strcnndapper);
         private CRM.Helpers.APPConfig appconfig = new CRM.Helpers.APPConfig();
         private object[,] sssa = new object[15, 1];
 

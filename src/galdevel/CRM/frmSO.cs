@@ -180,7 +180,7 @@ namespace CRM
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        System.Data.OleDb.OleDbConnection db = new OleDbConnection(DB.strcnndapper);
+        OleDbConnection db = new OleDbConnection(DB.strcnndapper);
 
         EEFunction EEF = new EEFunction();
         EEBaseFunction EEBF = new EEBaseFunction();

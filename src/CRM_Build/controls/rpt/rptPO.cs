@@ -18,7 +18,7 @@ namespace CRM
 {
     public class rptPO : fmBaseData
     {
-        System.Data.OleDb.OleDbConnection db = new System.Data.OleDb.OleDbConnection(DB.strcnndapper);
+        OleDbConnection db = new OleDbConnection(DB.strcnndapper);
         EEFunction EEF = new EEFunction();
         EEBaseFunction EEBF = new EEBaseFunction();
         Checker checker = new Checker();
