@@ -25,6 +25,7 @@ namespace CRM
             Name = "fmMain";
             Text = FSystemName;
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1280, 800);
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = menuMain;
             foreach (string item in new[] { "FormInfo", "TxtBoxInputInfo", "MultilineInfo", "GridInfo", "RStatusInfo" })
