@@ -19,6 +19,8 @@ namespace CRM
         public ToolStripMenuItem menuStock = new ToolStripMenuItem("進銷存");
         public ToolStripMenuItem menuReport = new ToolStripMenuItem("報表");
         public StatusStrip statusMain = new StatusStrip();
+        public TabbedMDIManagerExt mainTabForms = new TabbedMDIManagerExt();
+        EEFunction EEF = new EEFunction();
 
         public fmMain()
         {
@@ -90,6 +92,7 @@ namespace CRM
                 Globals.LoginisAdmin = true;
             }
             Globals.EMessages = new EMessages(new OleDbConnection(DB.strcnndapper));
+            EEF.RefreshLanguage(this, new OleDbConnection(DB.strcnndapper));
         }
 
         private void AddMenu(ToolStripMenuItem menu, string text, Action open)
@@ -110,6 +113,7 @@ namespace CRM
             }
             frm.Show();
             frm.Activate();
+            EEF.SetMainTab(mainTabForms, frm.Name);
             return frm;
         }
     }
