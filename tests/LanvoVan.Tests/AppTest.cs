@@ -21,6 +21,8 @@ namespace LanvoVan.Tests
         protected readonly List<string> Messages = new List<string>();
         readonly Timer answerer = new Timer { Interval = 50 };
         protected DialogResult Answer = DialogResult.OK;
+        /// <summary>Set by a test to work a dialog itself (a look-up, the new-item dialog...) instead of closing it.</summary>
+        protected Action<Form> OnDialog;
 
         protected AppTest()
         {
@@ -37,6 +39,11 @@ namespace LanvoVan.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
+                if (OnDialog != null && !f.GetType().FullName.StartsWith("System.Windows.Forms."))
+                {
+                    OnDialog(f);
+                    continue;
+                }
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                 f.DialogResult = Answer;
@@ -49,6 +56,20 @@ namespace LanvoVan.Tests
             T frm = Main.ShowForm<T>();
             Application.DoEvents();
             return frm;
+        }
+
+        /// <summary>A private field or the result of a private method of a form, as its own code sees it.</summary>
+        protected static object Call(object target, string name, params object[] args)
+        {
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(all).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length && x.DeclaringType == t);
+                if (m != null) return m.Invoke(target, args);
+                FieldInfo fi = t.GetField(name, all | BindingFlags.DeclaredOnly);
+                if (fi != null) return fi.GetValue(target);
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
         }
 
         public void Dispose()
