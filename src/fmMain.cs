@@ -38,6 +38,7 @@ namespace CRM
             // 功能選單: 每個作業一行
             Controls.Add(statusMain);
             Controls.Add(menuMain);
+            mainTabForms.AttachToMdiContainer(this);
             DoDBUpdate();
             SetGlobals();
             DoAutoBackup();

@@ -84,5 +84,9 @@ namespace Syncfusion.Windows.Forms.Tools
         public TabbedMDIManager(IContainer container) { container.Add(this); }
 
         protected virtual TabHost CreateTabHost() => new TabHost();
+
+        // The MDI container it serves; its children stay plain MDI windows (no tab strip is drawn).
+        Form mdiContainer;
+        public void AttachToMdiContainer(Form mdiContainer) => this.mdiContainer = mdiContainer;
     }
 }
