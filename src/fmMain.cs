@@ -19,6 +19,8 @@ namespace CRM
         public ToolStripMenuItem menuStock = new ToolStripMenuItem("進銷存");
         public ToolStripMenuItem menuReport = new ToolStripMenuItem("報表");
         public StatusStrip statusMain = new StatusStrip();
+        public TabbedMDIManagerExt mainTabForms = new TabbedMDIManagerExt();
+        EEFunction EEF = new EEFunction();
 
         public fmMain()
         {
@@ -37,6 +39,7 @@ namespace CRM
             AddMenu(menuData, "客戶/供應商", () => ShowForm<frmCmp>());
             Controls.Add(statusMain);
             Controls.Add(menuMain);
+            mainTabForms.AttachToMdiContainer(this);
             DoDBUpdate();
             SetGlobals();
             DoAutoBackup();
@@ -91,6 +94,7 @@ namespace CRM
                 Globals.LoginisAdmin = true;
             }
             Globals.EMessages = new EMessages(new OleDbConnection(DB.strcnndapper));
+            EEF.RefreshLanguage(this, new OleDbConnection(DB.strcnndapper));
         }
 
         private void AddMenu(ToolStripMenuItem menu, string text, Action open)
@@ -111,6 +115,7 @@ namespace CRM
             }
             frm.Show();
             frm.Activate();
+            EEF.SetMainTab(mainTabForms, frm.Name);
             return frm;
         }
     }
