@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CRM;
 using Dapper;
@@ -12,13 +11,7 @@ namespace LanvoVan.Tests
     /// <summary>客戶/供應商 (frmCmp): add and save, the duplicate-code check, the business-date filter of the query.</summary>
     public class frmCmpTests : AppTest
     {
-        static object Field(frmCmp frm, string name) =>
-            typeof(frmCmp).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-
-        static void Fill(frmCmp frm, string name, string text) => ((Control)Field(frm, name)).Text = text;
-
-        static void Call(frmCmp frm, string name, params object[] args) =>
-            typeof(frmCmp).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
+        static void Fill(frmCmp frm, string name, string text) => ((Control)Call(frm, name)).Text = text;
 
         static void Exec(string sql, object param = null)
         {
@@ -49,7 +42,7 @@ namespace LanvoVan.Tests
             Fill(frm, "txtPhone", "02-2345-6789");
             Fill(frm, "txtAddress", "台北市中山路1號");
             Fill(frm, "txtTagCmp", "TVIP");
-            Call(frm, "txtTag_KeyDown", Field(frm, "txtTagCmp"), new KeyEventArgs(Keys.Return));
+            Call(frm, "txtTag_KeyDown", Call(frm, "txtTagCmp"), new KeyEventArgs(Keys.Return));
             frm.btnSaveChange_Click(null, EventArgs.Empty);
 
             var cmp = new cmpBLL().GetItemByCode("A001");
@@ -79,6 +72,7 @@ namespace LanvoVan.Tests
             Assert.Contains(Messages, m => m.Contains("代碼已存在"));
             Assert.Equal(1, new cmpBLL().GetItemCountByCode("A001"));
             Assert.Equal(1, frm.myform.TBStatus);
+            frm.btnCancelEdit_Click(null, EventArgs.Empty);
         }
 
         [Fact]
@@ -88,7 +82,7 @@ namespace LanvoVan.Tests
             Exec("insert into so1 (cmpId, orderdate) values (@cmpId, @orderdate)", new { cmpId = recent, orderdate = DateTime.Today.AddDays(-10) });
             Exec("insert into po1 (cmpId, orderdate) values (@cmpId, @orderdate)", new { cmpId = old, orderdate = DateTime.Today.AddMonths(-8) });
             var frm = Open<frmCmp>();
-            var sdQry = (SheetView)Field(frm, "sdQry");
+            var sdQry = (SheetView)Call(frm, "sdQry");
             Func<string[]> codes = () => Enumerable.Range(0, sdQry.RowCount).Select(r => sdQry.GetText(r, frmCmp.sdQCols.cmpcode)).ToArray();
 
             Call(frm, "btnBiz1Mth_Click", null, EventArgs.Empty);
