@@ -15,7 +15,6 @@ namespace CRM
 {
     public partial class frmPO : fmBaseData
     {
-        SheetView sdQry;
 
         #region chkFormDBMaster() 驗證主檔資料
         bool chkFormDBMaster()

@@ -402,7 +402,7 @@ namespace CRM
         }
         private void btnSerialize_Click(object sender, EventArgs e)
         {
-            EEF.Serialize(this.Name, (object)this, db);
+            EEF.Serialize(this.Name, this, db);
         }
         #endregion
         #region other function

@@ -5,7 +5,7 @@ using System.Drawing;
 using Syncfusion.Windows.Forms.Tools;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using static CRM.CRMGlobal;
+using ExtensionMethods;
 using static CRM.Globals;
 using System.Linq;
 using Dapper;

@@ -8,10 +8,6 @@ namespace CRM
 {
     public partial class frmPO : CRM.fmBaseData
     {
-        public frmPO()
-        {
-            InitializeComponent();
-        }
 
         private void InitializeComponent()
         {
