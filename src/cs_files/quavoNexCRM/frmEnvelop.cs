@@ -1004,7 +1004,7 @@ namespace CRM
             string mypath = "";
             try
             {
-                mypath = Directory.GetCurrentDirectory() + @"\envelop\";
+                mypath = Path.Combine(Directory.GetCurrentDirectory(), "envelop") + Path.DirectorySeparatorChar;
                 ssnFileOrg.OpenExcel(mypath + _EnvelopPrintInfo.envelopfilename, FarPoint.Excel.ExcelOpenFlags.TruncateEmptyRowsAndColumns);
                 ssnFileOrg.Sheets[0].AutoCalculation = false;
 
