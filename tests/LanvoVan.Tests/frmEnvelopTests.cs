@@ -1,0 +1,58 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CRM;
+using Dapper;
+using FarPoint.Win.Spread;
+using Xunit;
+
+namespace LanvoVan.Tests
+{
+    public class frmEnvelopTests : AppTest
+    {
+        frmEnvelop Query(string text)
+        {
+            var frm = Open<frmEnvelop>();
+            ((TextBox)Call(frm, "txtQryCmpMix")).Text = text;
+            frm.btnQry_Click(null, null);
+            return frm;
+        }
+
+        static string[] Texts(SheetView sd)
+        {
+            return Enumerable.Range(0, sd.RowCount).SelectMany(r => Enumerable.Range(0, sd.ColumnCount).Select(c => sd.GetText(r, c))).Where(t => t != "").ToArray();
+        }
+
+        [Fact]
+        public void EachChosenCompanyIsPrintedOnTheTemplateWithTheReturnAddress()
+        {
+            var db = new OleDbConnection(DB.strcnndapper);
+            db.Execute("insert into cmp (cmpcode, cmpname, receiverinvoice, zipcodeinvoice, addressinvoice) values"
+                + " ('C001', '甲公司', '甲公司', '100', '台北市一路1號'), ('C002', '乙公司', '乙公司', '200', '基隆市二路2號')");
+            db.Execute("update mycmp set zipcode = '300', address = '新竹市三路3號' where cmpId = 1");
+            frmEnvelop frm = Query("公司");
+            var preview = (SheetView)Call(frm, "sdDetailClone");
+
+            frm.btnPrint_Click(null, null);
+            string[] first = Texts(preview);
+            // the user moves down to the second company
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Call(frm, "ssnQry"), new object[] { new KeyEventArgs(Keys.Down) });
+            frm.btnPrint_Click(null, null);
+            string[] second = Texts(preview);
+
+            Assert.Equal(new[] { "300", "掛號函件", "我的公司", "新竹市三路3號", "100", "台北市一路1號", "甲公司" }, first);
+            Assert.Equal(new[] { "300", "掛號函件", "我的公司", "新竹市三路3號", "200", "基隆市二路2號", "乙公司" }, second);
+            Assert.Equal(new[] { "", "" }, Messages); // the two (untitled) print previews, no message box
+        }
+
+        [Fact]
+        public void PrintingWithNoCompanyChosenIsStopped()
+        {
+            frmEnvelop frm = Query("沒有這家");
+
+            frm.btnPrint_Click(null, null);
+
+            Assert.Equal(new[] { "請於左邊資料點選要列印之客戶／供應商代號，再點選「F8 列印」" }, Messages);
+        }
+    }
+}
