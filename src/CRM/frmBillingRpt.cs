@@ -4,10 +4,7 @@ using Dapper;
 
 using Syncfusion.Windows.Forms;
 
-using sdLib;
-using sdGlobal;
-using sdControls;
-using static CRM.clsConst;
+using static CRM.sdControls;
 
 namespace CRM {
     public partial class frmBillingRpt : fmBaseData {
