@@ -365,7 +365,7 @@ namespace CRM
                 SetScreenByDiffCmp();
             }
             catch (Exception ex)
-            { DisplayMessageBoxAdv(this.Text, "Load:" + ex.Message, BtnType: BtnType.OK, IconType: IconType.Error, FrmName: this.Name); }
+            { DisplayMessageBoxAdv(this.Text, "Load:" + ex.Message, btnType: BtnType.OK, iconType: IconType.Error, fmname: this.Name); }
         }
 
         private void rptSO_FormClosing(object sender, FormClosingEventArgs e)
@@ -405,7 +405,7 @@ namespace CRM
                 
             }
             catch (Exception ex)
-            { DisplayMessageBoxAdv(this.Text, "SetDefaultValue:" + ex.Message, BtnType: BtnType.OK, IconType: IconType.Error, FrmName: this.Name); }
+            { DisplayMessageBoxAdv(this.Text, "SetDefaultValue:" + ex.Message, btnType: BtnType.OK, iconType: IconType.Error, fmname: this.Name); }
         }
 
         private void SetDefaultValuesdC()
@@ -544,7 +544,7 @@ namespace CRM
                 }
             }
             catch (Exception ex)
-            { DisplayMessageBoxAdv(this.Text, "DoExcel:" + ex.Message, BtnType: BtnType.OK, IconType: IconType.Error, FrmName: this.Name); }
+            { DisplayMessageBoxAdv(this.Text, "DoExcel:" + ex.Message, btnType: BtnType.OK, iconType: IconType.Error, fmname: this.Name); }
         }
         #endregion
 
@@ -650,7 +650,7 @@ namespace CRM
                 }
             }
             catch (Exception ex)
-            { DisplayMessageBoxAdv(this.Text, "D2CSO:" + ex.Message, BtnType: BtnType.OK, IconType: IconType.Error, FrmName: this.Name); }
+            { DisplayMessageBoxAdv(this.Text, "D2CSO:" + ex.Message, btnType: BtnType.OK, iconType: IconType.Error, fmname: this.Name); }
         }
         #endregion
 
@@ -766,7 +766,7 @@ namespace CRM
                 
             }
             catch (Exception ex)
-            { DisplayMessageBoxAdv(this.Text, "ssLoadQry:" + ex.Message, BtnType: BtnType.OK, IconType: IconType.Info, FrmName: this.Name); }
+            { DisplayMessageBoxAdv(this.Text, "ssLoadQry:" + ex.Message, btnType: BtnType.OK, iconType: IconType.Info, fmname: this.Name); }
         }
 
 
@@ -799,7 +799,7 @@ namespace CRM
                 ssn.ResumeLayout();
             }
             catch (Exception ex)
-            { DisplayMessageBoxAdv(this.Text, "ssLoad:" + ex.Message, BtnType: BtnType.OK, IconType: IconType.Error, FrmName: this.Name); }
+            { DisplayMessageBoxAdv(this.Text, "ssLoad:" + ex.Message, btnType: BtnType.OK, iconType: IconType.Error, fmname: this.Name); }
         }
 
         public void ssLoadDetail()
@@ -859,7 +859,7 @@ namespace CRM
                     
             }
             catch (Exception ex)
-            { DisplayMessageBoxAdv(this.Text, "ssLoadDetail:" + ex.Message, BtnType: BtnType.OK, IconType: IconType.Error, FrmName: this.Name); }
+            { DisplayMessageBoxAdv(this.Text, "ssLoadDetail:" + ex.Message, btnType: BtnType.OK, iconType: IconType.Error, fmname: this.Name); }
         }
 
         private void ssDetailGroup()
@@ -1039,7 +1039,7 @@ namespace CRM
                 }
                 else
                 {
-                    DisplayMessageBoxAdv(this.Text, "沒有資料可列印", BtnType.OK, IconType.Info, FrmName: this.Name);
+                    DisplayMessageBoxAdv(this.Text, "沒有資料可列印", BtnType.OK, IconType.Info, fmname: this.Name);
                 }
             }
             catch (Exception ex)
@@ -1086,7 +1086,7 @@ namespace CRM
                 }
                 else
                 {
-                    DisplayMessageBoxAdv(this.Text, "沒有資料可列印", BtnType.OK, IconType.Info, FrmName: this.Name);
+                    DisplayMessageBoxAdv(this.Text, "沒有資料可列印", BtnType.OK, IconType.Info, fmname: this.Name);
                 }
             }
             catch (Exception ex)
