@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.DrawingSpace;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win;
 using System.Windows.Forms;
@@ -101,7 +100,7 @@ namespace CRM
         private Syncfusion.Windows.Forms.Tools.TextBoxExt txtQryAdjTyped;
         private Syncfusion.Windows.Forms.Tools.TextBoxExt txtQryAdjType;
 
-        System.Data.OleDb.OleDbConnection db = new System.Data.OleDb.OleDbConnection(CRM.DB.strcnndapper);
+        OleDbConnection db = new OleDbConnection(CRM.DB.strcnndapper);
         CRM.EEFunction EEF = new EEFunction();
         CRM.EEBaseFunction EEBF = new EEBaseFunction();
         CRM.EEStockFunction EEStk = new EEStockFunction();
