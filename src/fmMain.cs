@@ -34,6 +34,9 @@ namespace CRM
             }
             menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
             // 功能選單: 每個作業一行
+            AddMenu(menuReport, "進貨單報表", () => ShowForm<rptPO>());
+            AddMenu(menuReport, "出貨單報表", () => ShowForm<rptSO>());
+            AddMenu(menuReport, "對帳單", () => ShowForm<frmBillingRpt>());
             Controls.Add(statusMain);
             Controls.Add(menuMain);
             DoDBUpdate();
