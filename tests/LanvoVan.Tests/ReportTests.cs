@@ -1,0 +1,73 @@
+using System.Reflection;
+using CRM;
+using Dapper;
+using ExtensionMethods;
+using FarPoint.Win.Spread;
+using Xunit;
+
+namespace LanvoVan.Tests
+{
+    /// <summary>rptSO / rptPO: orders written as the order forms write them, queried by date range and company.</summary>
+    public class ReportTests : AppTest
+    {
+        static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
+        /// <summary>One customer/supplier, one item, and an order (x1 header + one x2 line) per call.</summary>
+        static void AddOrder(string x, int id, string date, int qty, decimal price, decimal taxamt, decimal discamt, decimal shipamt)
+        {
+            using (var db = new OleDbConnection(DB.strcnndapper))
+            {
+                if (db.ExecuteScalar<int>("select count(*) from cmp") == 0)
+                {
+                    db.Execute("insert into cmp (cmpcode, cmpname, cmpsname) values ('C01', '甲公司', '甲')");
+                    db.Execute("insert into items (barcode, itemno, itemd, itemd1, unit) values ('B01', 'A-01', '原子筆', '藍', '支')");
+                }
+                decimal netamt = qty * price;
+                db.Execute($"insert into {x}1 ({x}Id, cmpId, refno, orderdate, netamt, untaxedamt, taxamt, amt, discamt, shipamt) " +
+                    "values (@id, 1, @refno, @orderdate, @netamt, @netamt, @taxamt, @amt, @discamt, @shipamt)",
+                    new { id, refno = "R" + id, orderdate = System.DateTime.Parse(date), netamt, taxamt, amt = netamt + taxamt, discamt, shipamt });
+                db.Execute($"insert into {x}2 ({x}Id, datatype, seq, barcodeId, isstock, qty, price, amt) values (@id, 'A', 1, 1, 0, @qty, @price, @netamt)",
+                    new { id, qty, price, netamt });
+            }
+        }
+
+        [Fact]
+        public void SalesReport_OverOneMonth_ListsOnlyItsOrdersWithTotals()
+        {
+            AddOrder("so", 1, "2024/03/05", 2, 100, 10, 10, 0);   // 應收 210 - 10 = 200
+            AddOrder("so", 2, "2024/03/20", 1, 500, 25, 0, 60);   // 應收 525 + 60 = 585
+            AddOrder("so", 3, "2024/04/10", 3, 100, 15, 0, 0);    // 四月, 不在查詢範圍
+            rptSO rpt = Open<rptSO>();
+
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateS").Text = "2024/03/01";
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateE").Text = "2024/03/31";
+            rpt.btnQry_Click(null, System.EventArgs.Empty);   // F4 查詢
+
+            SheetView sdQry = Field<SheetView>(rpt, "sdQry");
+            Assert.Equal(2, sdQry.RowCount);
+            Assert.Equal(new[] { "1", "2" }, new[] { sdQry.GetText(0, 0), sdQry.GetText(1, 0) });
+            Assert.Equal(200m, sdQry.GetText(0, rptSO.sdQCols.actualamt).ToDecimal(0));
+            Assert.Equal(585m, sdQry.GetText(1, rptSO.sdQCols.actualamt).ToDecimal(0));
+            Assert.Equal(2, Field<SheetView>(rpt, "sdList").RowCount);
+            Assert.Equal("原子筆", Field<SheetView>(rpt, "sd").GetText(0, rptSO.sdCCols.itemd));
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void PurchaseReport_QueryMatchingNothing_ListsNothing()
+        {
+            AddOrder("po", 1, "2024/03/05", 2, 100, 10, 0, 0);
+            rptPO rpt = Open<rptPO>();
+
+            Field<Syncfusion.Windows.Forms.Tools.TextBoxExt>(rpt, "txtQrySuppMix").Text = "乙";
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateS").Text = "2024/03/01";
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateE").Text = "2024/03/31";
+            rpt.btnQry_Click(null, System.EventArgs.Empty);   // F4 查詢
+
+            Assert.Equal(0, Field<SheetView>(rpt, "sdQry").RowCount);
+            Assert.Equal(0, Field<SheetView>(rpt, "sdList").RowCount);
+            Assert.Empty(Messages);
+        }
+    }
+}
