@@ -19,6 +19,8 @@ namespace CRM
         public ToolStripMenuItem menuStock = new ToolStripMenuItem("進銷存");
         public ToolStripMenuItem menuReport = new ToolStripMenuItem("報表");
         public StatusStrip statusMain = new StatusStrip();
+        public TabbedMDIManagerExt mainTabForms = new TabbedMDIManagerExt();
+        EEFunction EEF = new EEFunction();
 
         public fmMain()
         {
@@ -34,8 +36,13 @@ namespace CRM
             }
             menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
             // 功能選單: 每個作業一行
+            AddMenu(menuStock, "信封", () => ShowForm<frmEnvelop>());
+            AddMenu(menuReport, "進貨單報表", () => ShowForm<rptPO>());
+            AddMenu(menuReport, "出貨單報表", () => ShowForm<rptSO>());
+            AddMenu(menuReport, "對帳單", () => ShowForm<frmBillingRpt>());
             Controls.Add(statusMain);
             Controls.Add(menuMain);
+            mainTabForms.AttachToMdiContainer(this);
             DoDBUpdate();
             SetGlobals();
             DoAutoBackup();
@@ -90,6 +97,7 @@ namespace CRM
                 Globals.LoginisAdmin = true;
             }
             Globals.EMessages = new EMessages(new OleDbConnection(DB.strcnndapper));
+            EEF.RefreshLanguage(this, new OleDbConnection(DB.strcnndapper));
         }
 
         private void AddMenu(ToolStripMenuItem menu, string text, Action open)
@@ -110,6 +118,7 @@ namespace CRM
             }
             frm.Show();
             frm.Activate();
+            EEF.SetMainTab(mainTabForms, frm.Name);
             return frm;
         }
     }
