@@ -36,6 +36,7 @@ namespace CRM
             }
             menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
             // 功能選單: 每個作業一行
+            AddMenu(menuStock, "進貨", () => ShowForm<frmPO>());
             AddMenu(menuStock, "信封", () => ShowForm<frmEnvelop>());
             AddMenu(menuReport, "進貨單報表", () => ShowForm<rptPO>());
             AddMenu(menuReport, "出貨單報表", () => ShowForm<rptSO>());
