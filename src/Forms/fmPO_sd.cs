@@ -72,7 +72,7 @@ namespace CRM
             }
 
             //不做現金付款
-            if (!EEF.txtValidateDateStringFormat("Date", "付款日期", txtPayDate))
+            if (!EEF.txtValidateDateStringFormat("Date", "付款日期", txtPayDate, false))
             {
                 return false;
             }
@@ -189,7 +189,7 @@ namespace CRM
                 DisplayMessageBoxAdv(this.Text, "日期錯誤!", BtnType.OK, IconType.Warning, "");
                 return false;
             }
-            if (!EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateE))
+            if (!EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateE, false))
             {
                 DisplayMessageBoxAdv(this.Text, "日期錯誤!", BtnType.OK, IconType.Warning, "");
                 return false;
