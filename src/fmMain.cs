@@ -32,6 +32,7 @@ namespace CRM
             }
             menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
             // 功能選單: 每個作業一行
+            AddMenu(menuData, "我的公司", () => ShowForm<frmMyCmp>());
             Controls.Add(statusMain);
             Controls.Add(menuMain);
             SetGlobals();

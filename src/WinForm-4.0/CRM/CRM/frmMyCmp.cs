@@ -12,7 +12,7 @@ namespace CRM
 {
     public partial class frmMyCmp : fmBaseData
     {
-        private System.Data.OleDb.OleDbConnection db = new System.Data.OleDb.OleDbConnection(DB.strcnndapper);
+        private OleDbConnection db = new OleDbConnection(DB.strcnndapper);
         private EEFunction EEF = new EEFunction();
         private EEBaseFunction EEBF = new EEBaseFunction();
         private Eisk.Helpers.Checker checker = new Eisk.Helpers.Checker();
