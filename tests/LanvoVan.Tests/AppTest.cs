@@ -74,8 +74,8 @@ namespace LanvoVan.Tests
 
         public void Dispose()
         {
-            answerer.Stop();
             Main.Close();
+            answerer.Stop();
             Main.Dispose();
         }
     }
