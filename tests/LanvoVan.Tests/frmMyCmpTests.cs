@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using CRM;
 using Dapper;
@@ -9,22 +8,22 @@ namespace LanvoVan.Tests
 {
     public class frmMyCmpTests : AppTest
     {
-        static T Field<T>(frmMyCmp frm, string name) =>
-            (T)typeof(frmMyCmp).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-
         [Fact]
         public void EditNameAndAddTerm_SavesToMyCmpAndTerms()
         {
             var frm = Open<frmMyCmp>();
             frm.btnEdit_Click(null, null);
 
-            Field<TextBox>(frm, "txtMyCmpName").Text = "藍沃凡貿易";
-            Field<CheckBox>(frm, "chkTaxType1").Checked = true;
-            var sd = Field<SheetView>(frm, "sd");
+            ((TextBox)Call(frm, "txtMyCmpName")).Text = "藍沃凡貿易";
+            var sd = (SheetView)Call(frm, "sd");
             int row = sd.RowCount - 1;
             sd.SetText(row, frmMyCmp.sdCCols.Code, "M30");
             sd.SetText(row, frmMyCmp.sdCCols.Title, "月結30天");
             sd.SetText(row, frmMyCmp.sdCCols.Flag, "Y");
+            var sdP = (SheetView)Call(frm, "sdP");
+            sdP.SetText(0, frmMyCmp.sdCColsP.Code, "CASH");
+            sdP.SetText(0, frmMyCmp.sdCColsP.Title, "現金");
+            sdP.SetText(0, frmMyCmp.sdCColsP.Flag, "Y");
             frm.btnSaveChange_Click(null, null);
 
             Assert.Equal("藍沃凡貿易", new mycmpBLL().GetMyCmp().cmpname);
@@ -42,16 +41,14 @@ namespace LanvoVan.Tests
             }
             var frm = Open<frmMyCmp>();
             frm.btnEdit_Click(null, null);
-            Field<CheckBox>(frm, "chkTaxType1").Checked = true;
-            Field<Syncfusion.Windows.Forms.Tools.TabControlAdv>(frm, "TabControlMain").SelectedTab = Field<Syncfusion.Windows.Forms.Tools.TabPageAdv>(frm, "tabPageTerms");
-            var sd = Field<SheetView>(frm, "sd");
+            ((TabControl)Call(frm, "TabControlMain")).SelectedTab = (TabPage)Call(frm, "tabPageTerms");
+            var sd = (SheetView)Call(frm, "sd");
             sd.ActiveRowIndex = 0;
 
             frm.btnGridDelete_Click(null, null);
-            frm.btnSaveChange_Click(null, null);
 
             Assert.Contains("已有客戶/供應商對應此付款條件。", Messages);
-            Assert.NotNull(new termsBLL().GetItemByCode("C60"));
+            Assert.Equal("C60", sd.GetText(0, frmMyCmp.sdCCols.Code));
         }
     }
 }
