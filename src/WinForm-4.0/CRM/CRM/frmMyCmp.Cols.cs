@@ -19,7 +19,7 @@ namespace CRM
                 Cols[Code] = new sdControls.Col() { Title = "*代碼*", Width = 120, MaxLength = 20, type = EEFunction.cellType.TextCenter, isReadOnly = false };
                 Cols[Title] = new sdControls.Col() { Title = "*付款條件*", Width = 300, MaxLength = 100, type = EEFunction.cellType.Text, isReadOnly = false };
                 Cols[Flag] = new sdControls.Col() { Title = "使用(Y/N)", Width = 80, MaxLength = 1, type = EEFunction.cellType.TextCenter, isReadOnly = false };
-                Cols[RefCnt] = new sdControls.Col() { Title = "客戶/供應商數", Width = 110, type = EEFunction.cellType.NumberCenter };
+                Cols[RefCnt] = new sdControls.Col() { Title = "客戶/供應商數", Width = 110, type = EEFunction.cellType.TextCenter };
             }
         }
 
@@ -40,7 +40,7 @@ namespace CRM
                 Cols[Code] = new sdControls.Col() { Title = "*代碼*", Width = 120, MaxLength = 20, type = EEFunction.cellType.TextCenter, isReadOnly = false };
                 Cols[Title] = new sdControls.Col() { Title = "*付款方式*", Width = 300, MaxLength = 100, type = EEFunction.cellType.Text, isReadOnly = false };
                 Cols[Flag] = new sdControls.Col() { Title = "使用(Y/N)", Width = 80, MaxLength = 1, type = EEFunction.cellType.TextCenter, isReadOnly = false };
-                Cols[RefCnt] = new sdControls.Col() { Title = "客戶/供應商數", Width = 110, type = EEFunction.cellType.NumberCenter };
+                Cols[RefCnt] = new sdControls.Col() { Title = "客戶/供應商數", Width = 110, type = EEFunction.cellType.TextCenter };
             }
         }
 
