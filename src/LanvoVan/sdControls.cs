@@ -4,7 +4,6 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using Syncfusion.Windows.Forms.Glass;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -608,10 +607,11 @@ namespace CRM
                 sd.SetActiveCell(0, startCol);
             }
         }
-        public void GetViewportTopRow()
+        public int GetViewportTopRow()
         {
             //Get the top view port row.
             ViewportTopRow = ssn.GetViewportTopRow(0, 0);
+            return ViewportTopRow;
         }
         public void SetViewportTopRow(int ActiveRowIndex, int ActiveColIndex)
         {
