@@ -6,7 +6,7 @@ using System.Linq;
 
 using CRM.Models;
 using Dapper;
-using CRM.ExtensionMethods;
+using ExtensionMethods;
 
 using Syncfusion.Windows.Forms.Tools;
 

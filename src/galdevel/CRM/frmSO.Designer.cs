@@ -30,9 +30,9 @@ namespace CRM
             this.label5 = new Label { Name = "label5", Text = "料號", AutoSize = true, Location = new Point(53, 83) };
             this.txtQryItemMix = new Syncfusion.Windows.Forms.Tools.TextBoxExt { Name = "txtQryItemMix", Location = new Point(96, 80), Size = new Size(136, 25), TabIndex = 2 };
             this.txtQrySOMix = new Syncfusion.Windows.Forms.Tools.TextBoxExt { Name = "txtQrySOMix", Location = new Point(330, 80), Size = new Size(170, 25), TabIndex = 3 };
-            this.txtQryDateS = new Syncfusion.Windows.Forms.Tools.MaskedEditBox { Name = "txtQryDateS", Location = new Point(580, 16), Size = new Size(85, 25), MaxLength = 10, TabIndex = 4 };
+            this.txtQryDateS = new Syncfusion.Windows.Forms.Tools.MaskedEditBox { Name = "txtQryDateS", Location = new Point(580, 16), Size = new Size(85, 25), Mask = "####/##/##", TabIndex = 4 };
             this.label30 = new Label { Name = "label30", Text = "~", AutoSize = true, Location = new Point(676, 21) };
-            this.txtQryDateE = new Syncfusion.Windows.Forms.Tools.MaskedEditBox { Name = "txtQryDateE", Location = new Point(701, 16), Size = new Size(85, 25), MaxLength = 10, TabIndex = 5 };
+            this.txtQryDateE = new Syncfusion.Windows.Forms.Tools.MaskedEditBox { Name = "txtQryDateE", Location = new Point(701, 16), Size = new Size(85, 25), Mask = "####/##/##", TabIndex = 5 };
             this.txtQryInvoiceNo = new Syncfusion.Windows.Forms.Tools.TextBoxExt { Name = "txtQryInvoiceNo", Location = new Point(580, 48), Size = new Size(173, 25), TabIndex = 6 };
             this.txtQryTagSO = new Syncfusion.Windows.Forms.Tools.TextBoxExt { Name = "txtQryTagSO", Location = new Point(860, 48), Size = new Size(100, 25), TabIndex = 7 };
             this.cboxQryTagSO1 = new Syncfusion.Windows.Forms.Tools.MultiSelectionComboBox { Name = "cboxQryTagSO1", Location = new Point(965, 48), Size = new Size(220, 26), TabIndex = 8 };
