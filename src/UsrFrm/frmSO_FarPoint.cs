@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using Dapper;
 using ExtensionMethods;
 using System.Linq;
 using CRM.Models;

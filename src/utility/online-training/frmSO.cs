@@ -381,13 +381,13 @@ namespace CRM
                 if (!EEF.chkDBMaster(txtBox)) return false;
             }
 
-            if (!EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateS))
+            if (!EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateS, false))
             {
                 DisplayMessageBoxAdv(this.Text, "日期錯誤!", BtnType.OK, IconType.Warning);
                 return false;
             };
 
-            if (!EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateE))
+            if (!EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateE, false))
             {
                 DisplayMessageBoxAdv(this.Text, "日期錯誤!", BtnType.OK, IconType.Warning);
                 return false;
