@@ -74,9 +74,9 @@ namespace LanvoVan.Tests
 
         public void Dispose()
         {
-            answerer.Stop();
             Main.Close();
             Main.Dispose();
+            answerer.Stop();
         }
     }
 }
