@@ -15,7 +15,7 @@ using Dapper;
 
 namespace CRM
 {
-    public partial class frmAdj : Com.BaseForm.fmBaseData
+    public partial class frmAdj : fmBaseData
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel pnlForm;
@@ -170,12 +170,12 @@ namespace CRM
         }
         private void frmAdj_Load(object sender, EventArgs e)
         {
-            myform = new Com.BaseForm.fmBaseData.formInfo()
+            myform = new fmBaseData.formInfo()
             {
                 MasterTable = "adj1",
                 DetailTable = "adj2",
                 MasterBLLName = "adj1BLL",
-                formType = CRM.Com.BaseForm.fmBaseData.InvFormType.MasterDetail,
+                formType = fmBaseData.InvFormType.MasterDetail,
             };
             try
             {
@@ -239,7 +239,7 @@ namespace CRM
                 {
                     t.Text = "";
                 }
-                if (myform.TBStatus == Com.BaseForm.fmBaseData.status.New)
+                if (myform.TBStatus == fmBaseData.status.New)
                 {
                     txtAdjDate.Text = string.Format("{0:yyyy/MM/dd}", DateTime.Now);
                 }
@@ -292,7 +292,7 @@ namespace CRM
             sdC.Init();
             sdC.ssn.SelectionBlockOptions = SelectionBlockOptions.Cells | SelectionBlockOptions.Rows;
             sdC.SetHeader(sdCCols.Cols);
-            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == Com.BaseForm.fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
+            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
             sdC.InitInputMap();
 
             sdP.frmName = this.Name;
@@ -316,8 +316,8 @@ namespace CRM
             var textBoxes = new[] { this.txtAdjType, this.txtRefNo, this.txtAgent, this.txtRemark };
             foreach (TextBox t in textBoxes)
             {
-                t.ReadOnly = (myform.TBStatus == Com.BaseForm.fmBaseData.status.Query);
-                if (myform.TBStatus == Com.BaseForm.fmBaseData.status.Query)
+                t.ReadOnly = (myform.TBStatus == fmBaseData.status.Query);
+                if (myform.TBStatus == fmBaseData.status.Query)
                 {
                     t.BackColor = Globals.ReadonlyColor;
                 }
@@ -330,8 +330,8 @@ namespace CRM
             MaskedTextBox[] masktxt_reset = { this.txtAdjDate };
             foreach (MaskedTextBox t in masktxt_reset)
             {
-                t.ReadOnly = (myform.TBStatus == Com.BaseForm.fmBaseData.status.Query);
-                if (myform.TBStatus == Com.BaseForm.fmBaseData.status.Query)
+                t.ReadOnly = (myform.TBStatus == fmBaseData.status.Query);
+                if (myform.TBStatus == fmBaseData.status.Query)
                 {
                     t.BackColor = Globals.ReadonlyColor;
                 }
@@ -376,7 +376,7 @@ namespace CRM
         {
             txtAdjType.Focus();
             sdC.DoGridNewTX(10);
-            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == Com.BaseForm.fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
+            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
             sdC.SetStartActiveCell();
         }
         public override void AfterEdit()
@@ -386,7 +386,7 @@ namespace CRM
                 base.AfterEdit();
                 txtAdjType.Focus();
                 sdC.DoGridNewLastRow();
-                sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == Com.BaseForm.fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
+                sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
                 int rowcount = sd.RowCount;
                 ssn.SuspendLayout();
                 EEF.SetActiveRowCol(ssn, sd, sd.RowCount - 1, sdCCols.itemNo);
@@ -406,7 +406,7 @@ namespace CRM
                 myform.ActiveRowIndex = sdQry.ActiveRowIndex;
                 ssLoadQry();
                 sdQ.SetViewportTopRow(myform.ActiveRowIndex, myform.ActiveColIndex);
-                sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == Com.BaseForm.fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
+                sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
                 sdC.SetStartActiveCell();
                 EEF.DoUsingData("deletepro", Globals.LoginPID, this.Name, "", idTextBox.Text);
             }
@@ -513,12 +513,12 @@ namespace CRM
                 Do_ssn_Change();
                 if (!chkFormDBMaster())
                 {
-                    if (myform.TBStatus == Com.BaseForm.fmBaseData.status.New)
+                    if (myform.TBStatus == fmBaseData.status.New)
                     {
                         if (sd.Rows.Count == 0)
                         {
                             sdC.DoGridNewTX(1);
-                            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == Com.BaseForm.fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
+                            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
                             sdC.SetStartActiveCell();
                         }
                     }
@@ -758,7 +758,7 @@ namespace CRM
             Cursor.Current = Cursors.WaitCursor;
             grpPrintGrid.Visible = false;
             hidePrintPopup();
-            if ((myform.TBStatus == Com.BaseForm.fmBaseData.status.Query) && (TabControlMain.SelectedIndex != 0))
+            if ((myform.TBStatus == fmBaseData.status.Query) && (TabControlMain.SelectedIndex != 0))
             {
                 TabControlMain.SelectedTab = tabPageQry;
             }
@@ -809,11 +809,11 @@ namespace CRM
             }
             DoPrintPopup();
         }
-        public override void DoGridNewRow(Com.BaseForm.fmBaseData.DoGridNewRowType Type = Com.BaseForm.fmBaseData.DoGridNewRowType.Insert)
+        public override void DoGridNewRow(DoGridNewRowType Type = DoGridNewRowType.Insert)
         {
             if (ssn.Focused)
             {
-                sdC.DoGridNewRow(Com.BaseForm.fmBaseData.DoGridNewRowType.Insert);
+                sdC.DoGridNewRow(DoGridNewRowType.Insert);
                 Do_ssn_Change_Insert(sd.ActiveRowIndex);
             }
         }
@@ -869,7 +869,7 @@ namespace CRM
             btnId.Text = "複製";
             txtAdjDate.Text = DateTime.Now.ToString("yyyy/MM/dd");
             txtAdjDate.Focus();
-            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == Com.BaseForm.fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
+            sdC.SetRowStyle(sdCCols.Cols, -1, false, myform.TBStatus == fmBaseData.status.Query, false, false, false, CellHorizontalAlignment.Center);
 
 
         }
@@ -882,7 +882,7 @@ namespace CRM
 
         private void ssn_DialogKey(object sender, FarPoint.Win.Spread.DialogKeyEventArgs e)
         {
-            if (myform.TBStatus == Com.BaseForm.fmBaseData.status.Query)
+            if (myform.TBStatus == fmBaseData.status.Query)
             {
                 return;
             }

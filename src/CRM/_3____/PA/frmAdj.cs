@@ -10,7 +10,6 @@ using Dapper;
 using CRM.Models;
 using ExtensionMethods;
 using static CRM.Globals;
-using static CRM.EEF;
 
 namespace CRM
 {
@@ -210,7 +209,7 @@ namespace CRM
             if (myform.TBStatus != myTBStatus.Zero && TabControlMain.SelectedTab.Name == "tabPageQry")
             {
                 TabControlMain.SelectedTab = tabPageData;
-                DisplayMessageBoxAdv(Text, EMessages.Get("SaveFirst"),
+                DisplayMessageBoxAdv(Text, Globals.EMessages.Get("SaveFirst"),
                     BtnType.OK, IconType.Info, "");
                 return false;
             }
@@ -491,7 +490,7 @@ namespace CRM
             printinfoc.TtlPages = (int) ((double) printinfoc.TtlDataCnts / printinfoc.PageRows + 0.999);
 
             DoPrintFillData();
-            DoTXPrintSheet(printinfoc, isExcel);
+            EEF.DoTXPrintSheet(printinfoc, isExcel);
             hidePrintPopup();
             setIniReport();
         }
@@ -568,7 +567,7 @@ namespace CRM
                     rd++;
                 }
 
-                SetTXPrintInsertHeaderFooter(printinfoc, sdPCols.Cols, false);
+                EEF.SetTXPrintInsertHeaderFooter(printinfoc, sdPCols.Cols, false);
             }
             catch (Exception ex)
             {

@@ -1,9 +1,6 @@
-using AutoUpdaterDotNET;
-using FPUtil;
 using System.Windows.Forms;
 using Dapper;
 using static CRM.sdControls;
-using CRM.Model;
 
 namespace CRM
 {
@@ -99,6 +96,9 @@ namespace CRM
             public const int unit = 6;
             public const int qty = 7;
             public const int remark = 8;
+            public const int itemNo = itemno;   //料號(別名)
+            public const int Qtys = qty;        //數量(別名)
+            public const int discQtys = remark; //最後輸入欄(別名)
             public static Col[] Cols { get; set; }
             public sdCCols()
             {
