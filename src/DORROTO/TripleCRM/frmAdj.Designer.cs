@@ -172,6 +172,8 @@ namespace CRM
             btnSerialize.Text = "Serialize"; btnSerialize.Visible = false;
             btnSerialize.Click += new System.EventHandler(btnSerialize_Click);
             btnClear.Location = new Point(1160, 19); btnClear.Name = "btnClear"; btnClear.Size = new Size(27, 27);
+            btnClear.Click += new System.EventHandler(btnClear_Click);
+            btnClear.MouseMove += new MouseEventHandler(btnClear_MouseMove);
             txtSearch.Location = new Point(960, 50); txtSearch.Name = "txtSearch"; txtSearch.Size = new Size(100, 25); txtSearch.Visible = false;
             // 
             // grpQryResult
