@@ -36,6 +36,7 @@ namespace CRM
             }
             menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
             // 功能選單: 每個作業一行
+            AddMenu(menuStock, "調整單", () => ShowForm<frmAdj>());
             Controls.Add(statusMain);
             Controls.Add(menuMain);
             mainTabForms.AttachToMdiContainer(this);
