@@ -150,9 +150,9 @@ namespace CRM
             grpQryField.Size = new Size(1201, 80);
             grpQryField.Text = "查詢條件";
             label5.Location = new Point(10, 22); label5.Size = new Size(70, 22); label5.Text = "日期";
-            txtQryDateS.Location = new Point(85, 20); txtQryDateS.Name = "txtQryDateS"; txtQryDateS.Size = new Size(100, 25);
+            txtQryDateS.Location = new Point(85, 20); txtQryDateS.Name = "txtQryDateS"; txtQryDateS.Size = new Size(100, 25); txtQryDateS.Mask = "####/##/##";
             label30.Location = new Point(190, 22); label30.Size = new Size(20, 22); label30.Text = "~";
-            txtQryDateE.Location = new Point(210, 20); txtQryDateE.Name = "txtQryDateE"; txtQryDateE.Size = new Size(100, 25);
+            txtQryDateE.Location = new Point(210, 20); txtQryDateE.Name = "txtQryDateE"; txtQryDateE.Size = new Size(100, 25); txtQryDateE.Mask = "####/##/##";
             btnTheWeek.Location = new Point(320, 19); btnTheWeek.Name = "btnTheWeek"; btnTheWeek.Size = new Size(80, 27); btnTheWeek.Text = "最近一週";
             btnTheWeek.Click += new System.EventHandler(btnTheWeek_Click);
             btnMonth.Location = new Point(405, 19); btnMonth.Name = "btnMonth"; btnMonth.Size = new Size(60, 27); btnMonth.Text = "本月";
@@ -210,7 +210,7 @@ namespace CRM
             grpMaster.Name = "grpMaster";
             grpMaster.Size = new Size(1201, 110);
             label28.Location = new Point(10, 22); label28.Size = new Size(70, 22); label28.Text = "*日期*";
-            txtAdjDate.Location = new Point(85, 20); txtAdjDate.Name = "txtAdjDate"; txtAdjDate.Size = new Size(100, 25);
+            txtAdjDate.Location = new Point(85, 20); txtAdjDate.Name = "txtAdjDate"; txtAdjDate.Size = new Size(100, 25); txtAdjDate.Mask = "0000/00/00";
             lblCmp.Location = new Point(200, 22); lblCmp.Size = new Size(70, 22); lblCmp.Text = "調整原因";
             txtAdjType.Location = new Point(275, 20); txtAdjType.Name = "txtAdjType"; txtAdjType.Size = new Size(80, 25);
             txtAdjType.Leave += new System.EventHandler(txtAdjType_Leave);
@@ -322,8 +322,8 @@ namespace CRM
             panel14.Controls.AddRange(new Control[] { label56, rdoFontSizeB, rdoFontSizeS });
             panel14.Location = new Point(10, 136); panel14.Size = new Size(470, 28);
             label56.Location = new Point(0, 4); label56.Size = new Size(80, 22); label56.Text = "字體大小";
-            rdoFontSizeB.Location = new Point(86, 2); rdoFontSizeB.Name = "rdoFontSizeB"; rdoFontSizeB.Size = new Size(60, 24); rdoFontSizeB.Text = "大字體";
-            rdoFontSizeS.Location = new Point(150, 2); rdoFontSizeS.Name = "rdoFontSizeS"; rdoFontSizeS.Size = new Size(60, 24); rdoFontSizeS.Text = "小字體";
+            rdoFontSizeB.Location = new Point(86, 2); rdoFontSizeB.Name = "rdoFontSizeB"; rdoFontSizeB.Size = new Size(70, 24); rdoFontSizeB.Text = "大字體";
+            rdoFontSizeS.Location = new Point(160, 2); rdoFontSizeS.Name = "rdoFontSizeS"; rdoFontSizeS.Size = new Size(70, 24); rdoFontSizeS.Text = "小字體";
             chkHeaderFooter.Location = new Point(96, 168); chkHeaderFooter.Name = "chkHeaderFooter"; chkHeaderFooter.Size = new Size(150, 24);
             chkHeaderFooter.Text = "每頁列印表頭及總合";
             btnPrintPopup.Location = new Point(200, 196); btnPrintPopup.Name = "btnPrintPopup"; btnPrintPopup.Size = new Size(80, 27); btnPrintPopup.Text = "列印";
