@@ -720,13 +720,13 @@ namespace CRM
                     return false;
                 }
             }
-            if (!EEF.txtValidateDateStringFormat("Date", "日期", this.txtQryDateS))
+            if (!EEF.txtValidateDateStringFormat("Date", "日期", this.txtQryDateS, false))
             {
                 //日期格式不對，必須為西元年，2017/2/24 或 2017/02/24
                 DisplayMessageBoxAdv(this.Text, "日期錯誤!", BtnType.OK, IconType.Warning, "");
                 return false;
             }
-            if (!EEF.txtValidateDateStringFormat("Date", "日期", this.txtQryDateE))
+            if (!EEF.txtValidateDateStringFormat("Date", "日期", this.txtQryDateE, false))
             {
                 //日期格式不對，必須為西元年，2017/2/24 或 2017/02/24
                 DisplayMessageBoxAdv(this.Text, "日期錯誤!", BtnType.OK, IconType.Warning, "");
