@@ -13,6 +13,16 @@ namespace Syncfusion.Windows.Forms.Tools
 
     public class CheckBoxAdv : CheckBox, ISupportInitialize
     {
+        // Click comes before the box turns: the program's Click handlers clear a group of boxes (營業稅 外加/內含/零稅)
+        // and leave the clicked one to be checked by the click itself.
+        public CheckBoxAdv() { AutoCheck = false; }
+
+        protected override void OnClick(System.EventArgs e)
+        {
+            base.OnClick(e);
+            Checked = !Checked;
+        }
+
         public Size BeforeTouchSize { get; set; }
         public bool DrawFocusRectangle { get; set; }
         public Color MetroColor { get; set; }
