@@ -39,7 +39,7 @@ namespace CRM
             this.btnTheWeek = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnTheWeek", Text = "最近一週", Location = new Point(814, 14), Size = new Size(85, 28), TabStop = false };
             this.btnMonth = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnMonth", Text = "本月", Location = new Point(905, 14), Size = new Size(73, 28), TabStop = false };
             this.btnLastMonth = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnLastMonth", Text = "上個月", Location = new Point(984, 14), Size = new Size(73, 28), TabStop = false };
-            this.btnClear = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnClear", Text = "X", Location = new Point(1158, 11), Size = new Size(27, 27), Anchor = AnchorStyles.Top | AnchorStyles.Right, TabStop = false };
+            this.btnClear = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnClear", Text = "X", Location = new Point(1158, 11), Size = new Size(27, 27), TabStop = false };
             this.btnSerialize = new Button { Name = "btnSerialize", Text = "序列化", Location = new Point(987, 82), Size = new Size(75, 23), Visible = false };
             this.txtSearch = new TextBox { Name = "txtSearch", Location = new Point(975, 81), Size = new Size(12, 25), MaxLength = 15, TabStop = false, Visible = false };
             this.grpQryResult = new GroupBox { Name = "grpQryResult", Text = "資料清單↗↙", Dock = DockStyle.Fill, BackColor = Color.White };
@@ -70,7 +70,7 @@ namespace CRM
             this.txtSOAddress = new Syncfusion.Windows.Forms.Tools.TextBoxExt { Name = "txtSOAddress", Location = new Point(573, 91), Size = new Size(409, 25), TabIndex = 10 };
             this.label1 = new Label { Name = "label1", Text = "備註", AutoSize = true, Location = new Point(53, 126) };
             this.txtRemark = new Syncfusion.Windows.Forms.Tools.TextBoxExt { Name = "txtRemark", Location = new Point(100, 123), Size = new Size(882, 25), TabIndex = 11 };
-            this.btnHistory = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnHistory", Text = "歷史售價", Location = new Point(1100, 20), Size = new Size(90, 28), Anchor = AnchorStyles.Top | AnchorStyles.Right, TabStop = false };
+            this.btnHistory = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnHistory", Text = "歷史售價", Location = new Point(1100, 20), Size = new Size(90, 28), TabStop = false };
             this.button1 = new Button { Name = "button1", Text = "button1", Location = new Point(1100, 125), Size = new Size(66, 22), Visible = false };
             this.txtPayType = new Syncfusion.Windows.Forms.Tools.TextBoxExt { Name = "txtPayType", Location = new Point(1000, 125), Size = new Size(14, 25), Visible = false };
             this.txtCreated = new TextBox { Name = "txtCreated", Location = new Point(1016, 125), Size = new Size(8, 25), Visible = false };
@@ -128,7 +128,7 @@ namespace CRM
             this.grpPrintGrid = new GroupBox { Name = "grpPrintGrid", Text = "grpPrintGrid", Location = new Point(547, 220), Size = new Size(405, 126), Visible = false };
             this.ssp = new FarPoint.Win.Spread.FpSpread { Name = "ssp", Dock = DockStyle.Fill };
             this.sp = new FarPoint.Win.Spread.SheetView();
-            this.grpHistory = new GroupBox { Name = "grpHistory", Text = "歷史售價", Location = new Point(935, 154), Size = new Size(260, 300), Anchor = AnchorStyles.Top | AnchorStyles.Right, Visible = false };
+            this.grpHistory = new GroupBox { Name = "grpHistory", Text = "歷史售價", Location = new Point(935, 154), Size = new Size(260, 300), Visible = false };
             this.pnlHisItemNo = new Panel { Name = "pnlHisItemNo", Dock = DockStyle.Top, Height = 24 };
             this.lblHisItemNo = new Label { Name = "lblHisItemNo", Dock = DockStyle.Fill, Font = new Font("Arial Unicode MS", 9.75F), TextAlign = ContentAlignment.MiddleLeft };
             this.ssnHistory = new FarPoint.Win.Spread.FpSpread { Name = "ssnHistory", Dock = DockStyle.Fill, TabStop = false };
@@ -153,7 +153,7 @@ namespace CRM
             this.chkNoPrintPrice = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv { Name = "chkNoPrintPrice", Text = "不印價格", Location = new Point(272, 205), Size = new Size(90, 21) };
             this.btnPrintPopup = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnPrintPopup", Text = "列印", Location = new Point(544, 135), Size = new Size(100, 34) };
             this.btnExcelPopup = new Syncfusion.Windows.Forms.ButtonAdv { Name = "btnExcelPopup", Text = "Excel", Location = new Point(544, 176), Size = new Size(100, 34) };
-            this.btnPopupClose = new Button { Name = "btnPopupClose", Text = "X", Location = new Point(632, 5), Size = new Size(26, 26), Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            this.btnPopupClose = new Button { Name = "btnPopupClose", Text = "X", Location = new Point(632, 5), Size = new Size(26, 26) };
 
             // 庫存警示(浮動視窗)
             this.grpStockAlert = new GroupBox { Name = "grpStockAlert", Text = "庫存警示", Size = new Size(560, 260), BackColor = Color.White, Visible = false };
