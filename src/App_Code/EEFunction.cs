@@ -3040,7 +3040,7 @@ namespace CRM
         public void DoExcel(FpSpread ssnExcel, SheetView sdExcel, string FileName, bool isKeepBGColor = false, bool isDrawBorder = true)
         {
             Cursor.Current = Cursors.WaitCursor;
-            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
+            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar;
             string FileDate = DateTime.Now.ToString("yyyyMMdd");
             var fileFullPath = LocalPath + FileName.Replace("/", "") + "-" + FileDate + ".xlsx";
             int rowCount = sdExcel.RowCount;
@@ -3136,7 +3136,7 @@ namespace CRM
         public void DoExcel4SP(FpSpread ssp, SheetView sp, string FileName)
         {
             Cursor.Current = Cursors.WaitCursor;
-            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
+            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar;
             string FileDate = DateTime.Now.ToString("yyyyMMdd");
             var fileFullPath = LocalPath + FileName.Replace("/", "") + "-" + FileDate + ".xlsx";
             int rowCount = sp.RowCount;
