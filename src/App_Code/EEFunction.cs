@@ -3111,6 +3111,8 @@ namespace CRM
                 FileName = fileFullPath,
                 WindowStyle = ProcessWindowStyle.Maximized
             };
+            // Mono 在 Linux 上不能直接執行資料檔: 交給桌面的開啟程式
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { sInfo.Arguments = "\"" + sInfo.FileName + "\""; sInfo.FileName = "xdg-open"; }
             Process process = new Process()
             {
                 StartInfo = sInfo
@@ -3173,6 +3175,8 @@ namespace CRM
                 FileName = fileFullPath,
                 WindowStyle = ProcessWindowStyle.Maximized
             };
+            // Mono 在 Linux 上不能直接執行資料檔: 交給桌面的開啟程式
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { sInfo.Arguments = "\"" + sInfo.FileName + "\""; sInfo.FileName = "xdg-open"; }
             Process process = new Process()
             {
                 StartInfo = sInfo

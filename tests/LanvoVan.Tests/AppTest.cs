@@ -26,6 +26,8 @@ namespace LanvoVan.Tests
 
         protected AppTest()
         {
+            // a file that the program hands to the desktop's opener (xdg-open) is not shown to anybody
+            Environment.SetEnvironmentVariable("BROWSER", "true");
             string dbFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanvoVan.accdb");
             if (File.Exists(dbFile)) File.Delete(dbFile);
             answerer.Tick += (s, e) => AnswerDialogs();
