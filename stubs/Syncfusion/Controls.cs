@@ -29,16 +29,6 @@ namespace Syncfusion.Windows.Forms.Tools
         public CheckBoxAdvStyle Style { get; set; }
         public bool ThemesEnabled { get; set; }
 
-        // Click is raised before the box changes state (the forms' chkBox_Click clears the tax-type boxes, then the clicked one is checked)
-        protected override void OnClick(System.EventArgs e)
-        {
-            if (!AutoCheck) { base.OnClick(e); return; }
-            AutoCheck = false;
-            base.OnClick(e);
-            AutoCheck = true;
-            Checked = !Checked;
-        }
-
         public void BeginInit() { }
         public void EndInit() { }
     }
