@@ -1,0 +1,54 @@
+using System.Windows.Forms;
+using CRM;
+using Dapper;
+using FarPoint.Win.Spread;
+using Xunit;
+
+namespace LanvoVan.Tests
+{
+    public class frmMyCmpTests : AppTest
+    {
+        [Fact]
+        public void EditNameAndAddTerm_SavesToMyCmpAndTerms()
+        {
+            var frm = Open<frmMyCmp>();
+            frm.btnEdit_Click(null, null);
+
+            ((TextBox)Call(frm, "txtMyCmpName")).Text = "藍沃凡貿易";
+            var sd = (SheetView)Call(frm, "sd");
+            int row = sd.RowCount - 1;
+            sd.SetText(row, frmMyCmp.sdCCols.Code, "M30");
+            sd.SetText(row, frmMyCmp.sdCCols.Title, "月結30天");
+            sd.SetText(row, frmMyCmp.sdCCols.Flag, "Y");
+            var sdP = (SheetView)Call(frm, "sdP");
+            sdP.SetText(0, frmMyCmp.sdCColsP.Code, "CASH");
+            sdP.SetText(0, frmMyCmp.sdCColsP.Title, "現金");
+            sdP.SetText(0, frmMyCmp.sdCColsP.Flag, "Y");
+            frm.btnSaveChange_Click(null, null);
+
+            Assert.Equal("藍沃凡貿易", new mycmpBLL().GetMyCmp().cmpname);
+            Assert.Equal("月結30天", new termsBLL().GetItemByCode("M30").termsd);
+        }
+
+        [Fact]
+        public void TermUsedByACompany_IsNotDeleted()
+        {
+            using (var db = new OleDbConnection(DB.strcnndapper))
+            {
+                db.Execute("insert into terms (termscode, termsd, isUse) values ('C60', '貨到60天', 1)");
+                db.Execute("insert into cmp (cmpcode, cmpname, termsId) values ('A001', '甲公司', @id)",
+                    new { id = new termsBLL().GetItemByCode("C60").termsId });
+            }
+            var frm = Open<frmMyCmp>();
+            frm.btnEdit_Click(null, null);
+            ((TabControl)Call(frm, "TabControlMain")).SelectedTab = (TabPage)Call(frm, "tabPageTerms");
+            var sd = (SheetView)Call(frm, "sd");
+            sd.ActiveRowIndex = 0;
+
+            frm.btnGridDelete_Click(null, null);
+
+            Assert.Contains("已有客戶/供應商對應此付款條件。", Messages);
+            Assert.Equal("C60", sd.GetText(0, frmMyCmp.sdCCols.Code));
+        }
+    }
+}
