@@ -72,7 +72,6 @@ namespace LanvoVan.Tests
             Assert.Contains(Messages, m => m.Contains("代碼已存在"));
             Assert.Equal(1, new cmpBLL().GetItemCountByCode("A001"));
             Assert.Equal(1, frm.myform.TBStatus);
-            frm.btnCancelEdit_Click(null, EventArgs.Empty);
         }
 
         [Fact]
