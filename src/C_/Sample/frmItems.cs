@@ -868,7 +868,7 @@ namespace CRM
                 txtCreated.Text = String.Format("{0:yyyy/MM/dd}", itemc.items.created);
                 txtLastBizDate.Text = "";
                 itemBizDate lm = itemsbll.GetItemLastBizDate(itemc.items.barcodeId);
-                if (lm != null && lm.bizdate.ToString() != "")
+                if (lm != null && lm.bizdate.ToString("") != "")
                 {
                     txtLastBizDate.Text = lm.bizdate.ToString();
                 }
