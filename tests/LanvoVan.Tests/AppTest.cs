@@ -53,8 +53,8 @@ namespace LanvoVan.Tests
 
         public void Dispose()
         {
-            answerer.Stop();
             Main.Close();
+            answerer.Stop();
             Main.Dispose();
         }
     }
