@@ -3040,7 +3040,7 @@ namespace CRM
         public void DoExcel(FpSpread ssnExcel, SheetView sdExcel, string FileName, bool isKeepBGColor = false, bool isDrawBorder = true)
         {
             Cursor.Current = Cursors.WaitCursor;
-            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
+            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar;
             string FileDate = DateTime.Now.ToString("yyyyMMdd");
             var fileFullPath = LocalPath + FileName.Replace("/", "") + "-" + FileDate + ".xlsx";
             int rowCount = sdExcel.RowCount;
@@ -3111,6 +3111,8 @@ namespace CRM
                 FileName = fileFullPath,
                 WindowStyle = ProcessWindowStyle.Maximized
             };
+            // Mono 在 Linux 上不能直接執行資料檔: 交給桌面的開啟程式
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { sInfo.Arguments = "\"" + sInfo.FileName + "\""; sInfo.FileName = "xdg-open"; }
             Process process = new Process()
             {
                 StartInfo = sInfo
@@ -3136,7 +3138,7 @@ namespace CRM
         public void DoExcel4SP(FpSpread ssp, SheetView sp, string FileName)
         {
             Cursor.Current = Cursors.WaitCursor;
-            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
+            string LocalPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar;
             string FileDate = DateTime.Now.ToString("yyyyMMdd");
             var fileFullPath = LocalPath + FileName.Replace("/", "") + "-" + FileDate + ".xlsx";
             int rowCount = sp.RowCount;
@@ -3173,6 +3175,8 @@ namespace CRM
                 FileName = fileFullPath,
                 WindowStyle = ProcessWindowStyle.Maximized
             };
+            // Mono 在 Linux 上不能直接執行資料檔: 交給桌面的開啟程式
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { sInfo.Arguments = "\"" + sInfo.FileName + "\""; sInfo.FileName = "xdg-open"; }
             Process process = new Process()
             {
                 StartInfo = sInfo
