@@ -77,7 +77,6 @@ namespace LanvoVan.Tests
         public void Dispose()
         {
             Main.Close();
-            answerer.Stop();
             Main.Dispose();
             answerer.Stop();
         }
