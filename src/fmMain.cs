@@ -36,6 +36,7 @@ namespace CRM
             }
             menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
             // 功能選單: 每個作業一行
+            AddMenu(menuData, "商品", () => ShowForm<frmItems>());
             AddMenu(menuData, "我的公司", () => ShowForm<frmMyCmp>());
             AddMenu(menuStock, "銷貨單", () => ShowForm<frmSO>());
             AddMenu(menuStock, "調整單", () => ShowForm<frmAdj>());
