@@ -2962,7 +2962,7 @@ namespace CRM
         public void LoadUserGridWidth<T>(string frmName, SheetView sd, T t)
         {
             string widthstring = "SpreadWidth." + frmName + "." + sd.SheetName;
-            string widthvalue = ConfigurationManager.AppSettings[widthstring];
+            string widthvalue = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[widthstring]?.Value;//*** Mono 的 RefreshSection 不重讀剛存的設定
 
             setUserGridWidth(sd, t, widthvalue);
         }
