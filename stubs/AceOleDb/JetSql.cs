@@ -141,13 +141,12 @@ namespace CRM
         static string Stored(DateTime date) => date.ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
 
         // Format(date, 'yyyy/mm/dd hh:mm:ss'): Jet codes, case-insensitive; m after h means minutes.
-        // Format(Null, ...) is a zero-length string, as the callers expect (bizdate != "").
         [SqliteFunction(Name = "format", Arguments = 2, FuncType = FunctionType.Scalar)]
         class Format : SqliteFunction
         {
             public override object Invoke(object[] args)
             {
-                if (args[0] == null || args[0] is DBNull) return "";
+                if (args[0] == null || args[0] is DBNull) return null;
                 if (!DateTime.TryParse(Convert.ToString(args[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture,
                                        DateTimeStyles.None, out DateTime date))
                     return Convert.ToString(args[0], CultureInfo.InvariantCulture);
