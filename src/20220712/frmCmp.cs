@@ -289,7 +289,7 @@ namespace CRM
                 //lastbizdate
                 txtLastBizDate.Text = "";
                 var b2 = so1bll.GetLastBizDateByCmp(cmpc.cmp.cmpId);
-                if (b2 != null && b2.bizdate.ToString() != "")
+                if (b2 != null && b2.bizdate.ToString("") != "")
                 {
                     txtLastBizDate.Text = b2.bizdate.ToString();
                 }
