@@ -38,8 +38,8 @@ namespace CRM
             // 功能選單: 每個作業一行
             AddMenu(menuData, "客戶/供應商", () => ShowForm<frmCmp>());
             AddMenu(menuData, "商品", () => ShowForm<frmItems>());
-            AddMenu(menuStock, "進貨", () => ShowForm<frmPO>());
             AddMenu(menuData, "我的公司", () => ShowForm<frmMyCmp>());
+            AddMenu(menuStock, "進貨單", () => ShowForm<frmPO>());
             AddMenu(menuStock, "銷貨單", () => ShowForm<frmSO>());
             AddMenu(menuStock, "調整單", () => ShowForm<frmAdj>());
             AddMenu(menuStock, "信封", () => ShowForm<frmEnvelop>());

@@ -1577,7 +1577,7 @@ namespace CRM
             this.txtPayType.Style = Syncfusion.Windows.Forms.Tools.TextBoxExt.theme.MetroLike;
             this.txtPayType.TabIndex = 23;
             this.txtPayType.TextChanged += new System.EventHandler(this.txtPayType_TextChanged);
-            this.txtPayType.Leave += new System.EventHandler(this.txtCmpType_Leave);
+            this.txtPayType.Leave += new System.EventHandler(this.txtPayType_TextChanged);
             // 
             // txtFax
             // 
