@@ -33,7 +33,7 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void SalesReport_OverOneMonth_ListsOnlyItsOrdersWithTotals()
+        public void SalesReportOverOneMonthListsOnlyItsOrdersWithTotals()
         {
             AddOrder("so", 1, "2024/03/05", 2, 100, 10, 10, 0);   // 應收 210 - 10 = 200
             AddOrder("so", 2, "2024/03/20", 1, 500, 25, 0, 60);   // 應收 525 + 60 = 585
@@ -55,7 +55,7 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void PurchaseReport_QueryMatchingNothing_ListsNothing()
+        public void PurchaseReportQueryMatchingNothingListsNothing()
         {
             AddOrder("po", 1, "2024/03/05", 2, 100, 10, 0, 0);
             rptPO rpt = Open<rptPO>();

@@ -9,7 +9,7 @@ namespace LanvoVan.Tests
     public class frmMyCmpTests : AppTest
     {
         [Fact]
-        public void EditNameAndAddTerm_SavesToMyCmpAndTerms()
+        public void EditNameAndAddTermSavesToMyCmpAndTerms()
         {
             var frm = Open<frmMyCmp>();
             frm.btnEdit_Click(null, null);
@@ -31,7 +31,7 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void TermUsedByACompany_IsNotDeleted()
+        public void TermUsedByACompanyIsNotDeleted()
         {
             using (var db = new OleDbConnection(DB.strcnndapper))
             {

@@ -44,7 +44,7 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void Order_with_two_lines_is_saved_with_totals_and_takes_the_stock_out()
+        public void OrderWithTwoLinesIsSavedWithTotalsAndTakesTheStockOut()
         {
             int soId = SaveOrder("2024/03/01", ("A001", 2, 100), ("A002", 3, 50));
 
@@ -62,7 +62,7 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void Stock_alert_lists_the_lines_that_leave_stock_at_or_below_the_setting()
+        public void StockAlertListsTheLinesThatLeaveStockAtOrBelowTheSetting()
         {
             using (var db = new OleDbConnection(DB.strcnndapper))
             {
@@ -79,7 +79,7 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void Price_history_shows_the_customers_earlier_prices_of_the_item_newest_first()
+        public void PriceHistoryShowsTheCustomersEarlierPricesOfTheItemNewestFirst()
         {
             SaveOrder("2024/03/01", ("A001", 1, 100));
             SaveOrder("2024/04/01", ("A001", 1, 120));
