@@ -7,6 +7,11 @@ using ExtensionMethods;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
+using FarPoint.Excel;
+using FarPoint.Win;
+using FarPoint.Win.Spread;
+using FarPoint.Win.Spread.CellType;
+using FarPoint.Win.Spread.Model;
 
 namespace CRM
 {
