@@ -531,6 +531,14 @@ INSERT INTO taxtype (taxtypeId, taxtypecode, taxtyped) VALUES
 
 INSERT INTO yntype (yntypecode, yntyped) VALUES ('Y', '是'), ('N', '否');
 
+-- reference rows that no form maintains (the terms and pay types are also kept in 我的公司)
+INSERT INTO cmptype (cmptypecode, cmptyped) VALUES ('C', '客戶'), ('S', '供應商');
+INSERT INTO itemtype (itemtypecode, itemtyped) VALUES ('P', '商品'), ('E', '費用');
+INSERT INTO adjtype (adjtypecode, adjtyped) VALUES ('IN', '盤盈'), ('OUT', '盤虧');
+INSERT INTO sotype (sotypecode, sotyped) VALUES ('wholesale', '批發'), ('retail', '零售');
+INSERT INTO terms (termscode, termsd) VALUES ('M30', '月結30天');
+INSERT INTO paytype (paytypecode, paytyped) VALUES ('CASH', '現金');
+
 INSERT INTO enveloptype (envtypeId, envtypecode, envtyped, filename, envmargin, orderseq)
   VALUES (1, 'H1', '橫式信封', 'H1.xlsx', '0;0;0;0', 1);
 

@@ -17,7 +17,6 @@ namespace LanvoVan.Tests
         {
             using (var db = new OleDbConnection(DB.strcnndapper))
             {
-                db.Execute("insert into adjtype (adjtypecode, adjtyped) values ('IN', '盤盈')");
                 db.Execute("insert into items (itemno, itemd, unit, isstock) values ('A001', '螺絲', 'PCS', 1)");
                 barcodeId = db.Query<int>("select barcodeId from items where itemno = 'A001'").Single();
             }

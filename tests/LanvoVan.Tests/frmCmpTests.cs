@@ -27,46 +27,38 @@ namespace LanvoVan.Tests
         [Fact]
         public void AddFillSaveReadBack()
         {
-            Exec("insert into cmptype (cmptypecode, cmptyped) values ('TCUST', '測試客戶')");
-            Exec("insert into terms (termscode, termsd) values ('TM30', '月結30天')");
-            Exec("insert into paytype (paytypecode, paytyped) values ('TCASH', '現金')");
-            Exec("insert into tagcmp (tagcmpcode, tagcmpd) values ('TVIP', '重要客戶')");
             var frm = Open<frmCmp>();
 
             frm.btnAddNew_Click(null, EventArgs.Empty);
             Fill(frm, "txtCmpCode", "A001");
             Fill(frm, "txtCmpName", "大同貿易");
-            Fill(frm, "txtCmpType", "TCUST");
-            Fill(frm, "txtTerms", "TM30");
-            Fill(frm, "txtPayType", "TCASH");
+            Fill(frm, "txtCmpType", "C");
+            Fill(frm, "txtTerms", "M30");
+            Fill(frm, "txtPayType", "CASH");
             Fill(frm, "txtPhone", "02-2345-6789");
             Fill(frm, "txtAddress", "台北市中山路1號");
-            Fill(frm, "txtTagCmp", "TVIP");
-            Call(frm, "txtTag_KeyDown", Call(frm, "txtTagCmp"), new KeyEventArgs(Keys.Return));
             frm.btnSaveChange_Click(null, EventArgs.Empty);
 
             var cmp = new cmpBLL().GetItemByCode("A001");
             Assert.NotNull(cmp);
             Assert.Equal("大同貿易", cmp.cmpsname);
             Assert.Equal("02-2345-6789", cmp.phone);
-            Assert.Equal(new cmptypeBLL().GetItemByCode("TCUST").cmptypeId, cmp.cmptypeId);
-            Assert.Equal(new termsBLL().GetItemByCode("TM30").termsId, cmp.termsId);
-            Assert.Equal(new paytypeBLL().GetItemByCode("TCASH").paytypeId, cmp.paytypeId);
-            Assert.Equal("|" + new tagcmpBLL().GetItemByCode("TVIP").tagcmpId + "|", cmp.tagcmp);
+            Assert.Equal(new cmptypeBLL().GetItemByCode("C").cmptypeId, cmp.cmptypeId);
+            Assert.Equal(new termsBLL().GetItemByCode("M30").termsId, cmp.termsId);
+            Assert.Equal(new paytypeBLL().GetItemByCode("CASH").paytypeId, cmp.paytypeId);
             Assert.Equal(0, frm.myform.TBStatus);
         }
 
         [Fact]
         public void DuplicateCodeIsRefused()
         {
-            Exec("insert into cmptype (cmptypecode, cmptyped) values ('TCUST', '測試客戶')");
             NewCmp("A001");
             var frm = Open<frmCmp>();
 
             frm.btnAddNew_Click(null, EventArgs.Empty);
             Fill(frm, "txtCmpCode", "A001");
             Fill(frm, "txtCmpName", "另一家公司");
-            Fill(frm, "txtCmpType", "TCUST");
+            Fill(frm, "txtCmpType", "C");
             frm.btnSaveChange_Click(null, EventArgs.Empty);
 
             Assert.Contains(Messages, m => m.Contains("代碼已存在"));

@@ -38,8 +38,6 @@ namespace LanvoVan.Tests
         [Fact]
         public void AddFillSaveReadBack()
         {
-            using (var db = new OleDbConnection(DB.strcnndapper))
-                db.Execute("insert into itemtype (itemtypecode, itemtyped) values ('P', '商品')");
             var frm = Open<frmItems>();
 
             Press(frm, "btnAddNew_Click");

@@ -9,25 +9,25 @@ namespace LanvoVan.Tests
     public class frmMyCmpTests : AppTest
     {
         [Fact]
-        public void EditNameAndAddTermSavesToMyCmpAndTerms()
+        public void ChangedNameSavesWithNoGridRowTypedThenAnAddedTermSaves()
         {
             var frm = Open<frmMyCmp>();
             frm.btnEdit_Click(null, null);
-
             ((TextBox)Call(frm, "txtMyCmpName")).Text = "藍沃凡貿易";
-            var sd = (SheetView)Call(frm, "sd");
-            int row = sd.RowCount - 1;
-            sd.SetText(row, frmMyCmp.sdCCols.Code, "M30");
-            sd.SetText(row, frmMyCmp.sdCCols.Title, "月結30天");
-            sd.SetText(row, frmMyCmp.sdCCols.Flag, "Y");
-            var sdP = (SheetView)Call(frm, "sdP");
-            sdP.SetText(0, frmMyCmp.sdCColsP.Code, "CASH");
-            sdP.SetText(0, frmMyCmp.sdCColsP.Title, "現金");
-            sdP.SetText(0, frmMyCmp.sdCColsP.Flag, "Y");
             frm.btnSaveChange_Click(null, null);
 
+            Assert.Equal(new[] { "存檔成功!" }, Messages);   // no refusal of an empty terms / pay-type row
             Assert.Equal("藍沃凡貿易", new mycmpBLL().GetMyCmp().cmpname);
-            Assert.Equal("月結30天", new termsBLL().GetItemByCode("M30").termsd);
+
+            frm.btnEdit_Click(null, null);
+            var sd = (SheetView)Call(frm, "sd");
+            int row = sd.RowCount - 1;
+            sd.SetText(row, frmMyCmp.sdCCols.Code, "M60");
+            sd.SetText(row, frmMyCmp.sdCCols.Title, "月結60天");
+            sd.SetText(row, frmMyCmp.sdCCols.Flag, "Y");
+            frm.btnSaveChange_Click(null, null);
+
+            Assert.Equal("月結60天", new termsBLL().GetItemByCode("M60").termsd);
         }
 
         [Fact]
