@@ -60,12 +60,12 @@ namespace CRM
             string itemno = txtItemNo.Text.TrimEnd();
             if (itemno == "" || txtItemd.Text.TrimEnd() == "")
             {
-                MessageBox.Show(this, Globals.EMessages.Get("ItemDataMustInput"), Text);
+                MessageBox.Show(this, (itemno == "" ? "商品編號" : "品名") + ": " + Globals.EMessages.Get("MustInput"), Text);
                 return;
             }
             if (new itemsBLL().GetItemCountByCode(itemno) > 0)
             {
-                MessageBox.Show(this, Globals.EMessages.Get("ItemDataDuplicate"), Text);
+                MessageBox.Show(this, "料號已存在，請重新輸入", Text);
                 return;
             }
             using (OleDbConnection connection = new OleDbConnection(DB.strcnndapper))

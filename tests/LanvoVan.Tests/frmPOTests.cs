@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using CRM;
 using Dapper;
 using FarPoint.Win.Spread;
@@ -78,6 +81,38 @@ namespace LanvoVan.Tests
 
             Assert.Contains(Messages, m => m.Contains("料號不存在"));
             Assert.Equal(0, po1bll.GetTotalCount());
+        }
+
+        /// <summary>Types into a line's 料號 cell and presses Enter, the key going through the editor as from the keyboard.</summary>
+        static void TypeItemNoAndEnter(frmPO frm, int row, string itemno)
+        {
+            FpSpread ssn = Get<FpSpread>(frm, "ssn");
+            ssn.Focus();
+            Get<SheetView>(frm, "sd").SetActiveCell(row, 3);
+            ssn.EditMode = true;
+            TextBox editor = ssn.Controls.OfType<TextBox>().Single();
+            editor.Text = itemno;
+            Message enter = Message.Create(editor.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);   // WM_KEYDOWN
+            editor.PreProcessMessage(ref enter);
+        }
+
+        [Fact]
+        public void EnterOnAnItemNoFillsTheLineAndOffersToAddAnUnknownItem()
+        {
+            frmPO frm = Open<frmPO>();
+            frm.btnAddNew_Click(null, null);
+            SheetView sd = Get<SheetView>(frm, "sd");
+
+            TypeItemNoAndEnter(frm, 0, "A001");
+            Assert.Equal(new[] { "螺絲", "個" }, new[] { sd.Cells[0, 4].Text, sd.Cells[0, 6].Text });
+
+            Answer = DialogResult.Yes;   // 料號不存在，是否要新增料號?
+            OnDialog = f => { var add = (frmAddNewItem)f; add.txtItemd.Text = "筆記型電腦"; add.txtUnit.Text = "台"; add.btnSave.PerformClick(); };
+            TypeItemNoAndEnter(frm, 1, "NB-5005");
+
+            Assert.Contains("料號不存在，是否要新增料號?", Messages);
+            Assert.Equal("筆記型電腦", new itemsBLL().GetItemByItemNo("NB-5005").itemd);
+            Assert.Equal(new[] { "NB-5005", "筆記型電腦", "台" }, new[] { sd.Cells[1, 3].Text, sd.Cells[1, 4].Text, sd.Cells[1, 6].Text });
         }
     }
 }
