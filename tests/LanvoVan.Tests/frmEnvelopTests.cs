@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -43,6 +44,27 @@ namespace LanvoVan.Tests
             Assert.Equal(new[] { "300", "掛號函件", "我的公司", "新竹市三路3號", "100", "台北市一路1號", "甲公司" }, first);
             Assert.Equal(new[] { "300", "掛號函件", "我的公司", "新竹市三路3號", "200", "基隆市二路2號", "乙公司" }, second);
             Assert.Equal(new[] { "", "" }, Messages); // the two (untitled) print previews, no message box
+        }
+
+        [Fact]
+        public void LongAddressesAndNamesAreNotCutOnThePrintedEnvelope()
+        {
+            var db = new OleDbConnection(DB.strcnndapper);
+            db.Execute("insert into cmp (cmpcode, cmpname, receiverinvoice, zipcodeinvoice, addressinvoice) values"
+                + " ('E001', '竹北科技股份有限公司', '竹北科技股份有限公司', '302', '新竹縣竹北市縣政九路66號')");
+            db.Execute("update mycmp set zipcode = '114', address = '台北市內湖區瑞光路300號' where cmpId = 1");
+            frmEnvelop frm = Query("竹北");
+            var preview = (SheetView)Call(frm, "sdDetailClone");
+
+            frm.btnPrint_Click(null, null);
+
+            Assert.Equal(new[] { "114", "掛號函件", "我的公司", "台北市內湖區瑞光路300號", "302", "新竹縣竹北市縣政九路66號", "竹北科技股份有限公司" }, Texts(preview));
+            // each line's text, as wide as it prints (hundredths of an inch), fits the columns its cell spans
+            using (var g = Graphics.FromImage(new Bitmap(1, 1)))
+                for (int r = 0; r < preview.RowCount; r++)
+                    for (int c = 0; c < preview.ColumnCount; c++)
+                        Assert.True(g.MeasureString(preview.GetText(r, c), ((Control)Call(frm, "ssnDetailClone")).Font).Width * 100 / g.DpiX + 4
+                            <= Enumerable.Range(c, preview.Cells[r, c].ColumnSpan).Sum(i => preview.Columns[i].Width), preview.GetText(r, c));
         }
 
         [Fact]
