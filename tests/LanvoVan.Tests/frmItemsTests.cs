@@ -61,6 +61,14 @@ namespace LanvoVan.Tests
             Assert.NotNull(new itemimagesBLL().GetitemimageBybarcodeId(item.barcodeId).image1);
             Assert.Contains("存檔成功!", Messages);
             Assert.Equal(0, frm.myform.TBStatus);
+
+            // the next item starts with an empty barcode
+            Press(frm, "btnAddNew_Click");
+            Fill(frm, "txtItemNo", "A-200");
+            ((Control)Call(frm, "txtBarcode")).Text += "4710002";
+            Fill(frm, "txtItemd", "螺帽");
+            Press(frm, "btnSaveChange_Click");
+            Assert.Equal("4710002", new itemsBLL().GetItemByItemNo("A-200").barcode);
         }
 
         [Fact]

@@ -179,7 +179,7 @@ namespace CRM
                 {
                     t.Text = ""; t.Tag = "";
                 }
-                TextBoxExt[] txtDataText = new TextBoxExt[] { this.txtItemNo, this.txtItemd, this.txtItemd1, this.txtUnit, 
+                TextBoxExt[] txtDataText = new TextBoxExt[] { this.txtItemNo, this.txtBarcode, this.txtItemd, this.txtItemd1, this.txtUnit, 
                                                               this.txtItemType, this.txtItemTyped, this.txtRemark };
                 foreach (TextBoxExt t in txtDataText)
                 {
