@@ -91,6 +91,7 @@ namespace LanvoVan.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Ctl<FpSpread>("ssn"), new object[] { new KeyEventArgs(Keys.Right) });   // 離開料號欄，載入歷史售價
 
+            Assert.True(Ctl<GroupBox>("grpHistory").Visible);
             Assert.Equal(2, so.sdHistory.RowCount);
             Assert.Equal(new[] { "2024/04/01", "2024/03/01" }, new[] { so.sdHistory.Cells[0, 1].Text, so.sdHistory.Cells[1, 1].Text });
             Assert.Equal(new[] { "120", "100" }, new[] { so.sdHistory.Cells[0, 2].Text, so.sdHistory.Cells[1, 2].Text });
