@@ -60,6 +60,17 @@ namespace CRM
             this.sdPrint.SheetName = "sdPrint";
             this.sdPrint.ColumnCount = 10;
             this.sdPrint.RowCount = 45;
+            this.sdPrint.Columns.Get(0).Width = 30F;
+            this.sdPrint.Columns.Get(1).Width = 90F;
+            this.sdPrint.Columns.Get(2).Width = 55F;
+            this.sdPrint.Columns.Get(3).Width = 95F;
+            this.sdPrint.Columns.Get(4).Width = 85F;
+            this.sdPrint.Columns.Get(5).Width = 65F;
+            this.sdPrint.Columns.Get(6).Width = 65F;
+            this.sdPrint.Columns.Get(7).Width = 115F;
+            this.sdPrint.Columns.Get(8).Width = 125F;
+            this.sdPrint.Columns.Get(9).Width = 85F;
+            this.sdPrint.Columns[4, 9].HorizontalAlignment = FarPoint.Win.Spread.CellHorizontalAlignment.Right;
             this.sdPrint.Cells[1, 0].ColumnSpan = 10;
             this.sdPrint.Cells[1, 0].HorizontalAlignment = FarPoint.Win.Spread.CellHorizontalAlignment.Center;
             this.sdPrint.Cells[2, 0].ColumnSpan = 10;
