@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using CRM;
 using Dapper;
@@ -7,7 +8,7 @@ using Xunit;
 
 namespace LanvoVan.Tests
 {
-    /// <summary>rptSO / rptPO: orders written as the order forms write them, queried by date range and company.</summary>
+    /// <summary>rptSO / rptPO and frmBillingRpt's statement: orders written as the order forms write them, queried by date range and company.</summary>
     public class ReportTests : AppTest
     {
         static T Field<T>(object form, string name) =>
@@ -68,6 +69,38 @@ namespace LanvoVan.Tests
             Assert.Equal(0, Field<SheetView>(rpt, "sdQry").RowCount);
             Assert.Equal(0, Field<SheetView>(rpt, "sdList").RowCount);
             Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void CustomerStatementListsItsOrdersInTheRangeWithTheirTotal()
+        {
+            AddOrder("so", 1, "2024/03/05", 2, 100, 10, 10, 0);   // 應收 200
+            AddOrder("so", 2, "2024/03/20", 1, 500, 25, 0, 60);   // 應收 585
+            AddOrder("so", 3, "2024/04/10", 3, 100, 15, 0, 0);    // 四月, 不在範圍
+            frmBillingRpt rpt = Open<frmBillingRpt>();
+            Field<Syncfusion.Windows.Forms.Tools.TextBoxExt>(rpt, "txtCmp").Text = "C01";
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateS").Text = "2024/03/01";
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateE").Text = "2024/03/31";
+
+            Field<System.Windows.Forms.Button>(rpt, "button2").PerformClick();   // 應收對帳單
+
+            SheetView sdPrint = Field<SheetView>(rpt, "sdPrint");
+            string Line(int r) => string.Join(" ", Enumerable.Range(0, 9).Select(c => sdPrint.GetText(r, c).Trim()).Where(t => t != ""));
+            Assert.Equal("1 2024/03/05 1 R1 200 10 10 0 200", Line(7));
+            Assert.Equal("2 2024/03/20 2 R2 500 25 0 60 585", Line(8));
+            Assert.Equal("總計： 700 35 10 60 785", Line(9));
+            Assert.Equal("簽名：", Line(10));
+            Assert.Equal(new[] { "" }, Messages);   // the (untitled) print preview
+        }
+
+        [Fact]
+        public void StatementWithNoCompanyCodeIsRefused()
+        {
+            frmBillingRpt rpt = Open<frmBillingRpt>();
+
+            Field<System.Windows.Forms.Button>(rpt, "button3").PerformClick();   // 應付對帳單
+
+            Assert.Equal(new[] { "客戶/供應商: 必須輸入" }, Messages);
         }
     }
 }

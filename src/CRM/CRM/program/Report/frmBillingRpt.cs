@@ -10,6 +10,7 @@ using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
+using Dapper;
 
 namespace CRM
 {
@@ -30,18 +31,82 @@ namespace CRM
 
         private IContainer components = null;
         private GroupBox grpSysInfo;
+        private System.Windows.Forms.Label lblCmp;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt txtCmp;
+        private Syncfusion.Windows.Forms.Tools.TextBoxExt txtCmpName;
+        private System.Windows.Forms.Label lblDate;
+        private Syncfusion.Windows.Forms.Tools.MaskedEditBox txtQryDateS;
+        private System.Windows.Forms.Label label1;
+        private Syncfusion.Windows.Forms.Tools.MaskedEditBox txtQryDateE;
         private Button button2;
         private Button button3;
         private FpSpread ssnPrint;
         private SheetView sdPrint;
 
         private EEFunction EEF = new EEFunction();
+        private EEBaseFunction EEBF = new EEBaseFunction();
+        OleDbConnection db = new OleDbConnection(DB.strcnndapper);
 
 
 
         public frmBillingRpt()
         {
             this.InitializeComponent();
+            txtQryDateS.Text = string.Format("{0:yyyy/MM/dd}", DateTime.Now.AddDays((-1 * DateTime.Now.Day) + 1).AddMonths(-1));
+            txtQryDateE.Text = string.Format("{0:yyyy/MM/dd}", DateTime.Now.AddDays((-1 * DateTime.Now.Day) + 1).AddDays(-1));
+        }
+
+        private void txtCmp_Leave(object sender, EventArgs e)
+        {
+            EEBF.txtCmpCode_Leave(sender, e, txtCmpName);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            DoBilling("AR", "so");
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            DoBilling("AP", "po");
+        }
+
+        // 應收: 客戶的銷貨單(so1), 應付: 供應商的進貨單(po1); 日期區間內逐筆依 sdCCols 欄序填入明細, 表尾為各金額合計
+        private void DoBilling(string datatype, string x)
+        {
+            if (!EEF.chkDBMaster(txtCmp)) return;
+            try
+            {
+                int cmpId = MyExtensions.ToInt(txtCmp.Tag, 0);
+                string sql = ""
+                    + " select a." + x + "Id as Id, format(a.orderdate,'yyyy/mm/dd') as orderdate, a." + x + "Id as IdNo, a.refno, "
+                    + " iif(a.untaxedamt is null, 0, a.untaxedamt) as untaxedamt, "
+                    + " iif(a.taxamt is null, 0, a.taxamt) as taxamt, "
+                    + " iif(a.discamt is null, 0, a.discamt) as discamt, "
+                    + " iif(a.shipamt is null, 0, a.shipamt) as shipamt, "
+                    + " (iif(a.amt is null, 0, a.amt) - iif(a.discamt is null, 0, a.discamt) + iif(a.shipamt is null, 0, a.shipamt)) as actualamt, "
+                    + " iif(a.payamt is null, 0, a.payamt) as payamt "
+                    + " from " + x + "1 a where a.cmpId = " + cmpId
+                    + EEBF.GetSqlWhereDate("orderdate", this.txtQryDateS, this.txtQryDateE, "a")
+                    + " order by a.orderdate, a." + x + "Id";
+                DataTable dt = new DataTable();
+                dt.Load(db.ExecuteReader(sql));
+                db.Close();
+                SheetView sdDetail = new SheetView();
+                sdDetail.DataSource = dt;
+                for (int col = sdCCols.untaxedamt; col <= sdCCols.payamt; col++)
+                {
+                    int total = 0;
+                    for (int row = 0; row < sdDetail.RowCount; row++) { total += MyExtensions.ToInt(sdDetail.GetValue(row, col), 0); }
+                    sdDetail.ColumnFooter.Cells[0, col].Value = total;
+                }
+                DoRpt(null, sdDetail, cmpId, datatype, txtQryDateS.Text, txtQryDateE.Text, string.Format("{0:yyyy/MM/dd}", DateTime.Now),
+                    TaxValue: MyExtensions.ToInt(sdDetail.ColumnFooter.Cells[0, sdCCols.taxamt].Value, 0));
+            }
+            catch (Exception ex)
+            {
+                base.DisplayMessageBoxAdv(this.Text, "DoBilling:" + ex.Message, fmBaseData.BtnType.OK, fmBaseData.IconType.Error, "");
+            }
         }
 
 
