@@ -296,7 +296,7 @@ namespace CRM
                 details.stock = stock;
 
                 //將內容回寫
-                pocbll.Po2lst.Add(details);
+                pocbll.Po2lst.Insert(Math.Min(rowIndex, pocbll.Po2lst.Count), details);
 
                 getItemSubtotal();
                 getTotalAmtAndUnPaidAmt();

@@ -14,9 +14,10 @@ namespace LanvoVan.Tests
         readonly po1BLL po1bll = new po1BLL();
         readonly stockBLL stockbll = new stockBLL();
 
+        readonly OleDbConnection db = new OleDbConnection(DB.strcnndapper);
+
         public frmPOTests()
         {
-            var db = new OleDbConnection(DB.strcnndapper);
             db.Execute("insert into cmp (cmpcode, cmpname, cmpsname) values ('S01', '大同五金', '大同')");
             db.Execute("insert into items (itemno, itemd, unit, costp, isstock) values ('A001', '螺絲', '個', 10, true)");
             db.Execute("insert into items (itemno, itemd, unit, costp, isstock) values ('B002', '螺帽', '個', 3, true)");
@@ -83,15 +84,15 @@ namespace LanvoVan.Tests
             Assert.Equal(0, po1bll.GetTotalCount());
         }
 
-        /// <summary>Types into a line's 料號 cell and presses Enter, the key going through the editor as from the keyboard.</summary>
-        static void TypeItemNoAndEnter(frmPO frm, int row, string itemno)
+        /// <summary>Types into a line's cell and presses Enter, the key going through the editor as from the keyboard.</summary>
+        static void TypeAndEnter(frmPO frm, int row, int col, string text)
         {
             FpSpread ssn = Get<FpSpread>(frm, "ssn");
             ssn.Focus();
-            Get<SheetView>(frm, "sd").SetActiveCell(row, 3);
+            Get<SheetView>(frm, "sd").SetActiveCell(row, col);
             ssn.EditMode = true;
             TextBox editor = ssn.Controls.OfType<TextBox>().Single();
-            editor.Text = itemno;
+            editor.Text = text;
             Message enter = Message.Create(editor.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);   // WM_KEYDOWN
             editor.PreProcessMessage(ref enter);
         }
@@ -103,16 +104,37 @@ namespace LanvoVan.Tests
             frm.btnAddNew_Click(null, null);
             SheetView sd = Get<SheetView>(frm, "sd");
 
-            TypeItemNoAndEnter(frm, 0, "A001");
+            TypeAndEnter(frm, 0, 3, "A001");
             Assert.Equal(new[] { "螺絲", "個" }, new[] { sd.Cells[0, 4].Text, sd.Cells[0, 6].Text });
 
             Answer = DialogResult.Yes;   // 料號不存在，是否要新增料號?
             OnDialog = f => { var add = (frmAddNewItem)f; add.txtItemd.Text = "筆記型電腦"; add.txtUnit.Text = "台"; add.btnSave.PerformClick(); };
-            TypeItemNoAndEnter(frm, 1, "NB-5005");
+            TypeAndEnter(frm, 1, 3, "NB-5005");
 
             Assert.Contains("料號不存在，是否要新增料號?", Messages);
             Assert.Equal("筆記型電腦", new itemsBLL().GetItemByItemNo("NB-5005").itemd);
             Assert.Equal(new[] { "NB-5005", "筆記型電腦", "台" }, new[] { sd.Cells[1, 3].Text, sd.Cells[1, 4].Text, sd.Cells[1, 6].Text });
+        }
+
+        [Fact]
+        public void TotalsShownFollowALineInsertedAboveTheFirstAndADeletedOne()
+        {
+            frmPO frm = SaveNewOrder(("A001", 8, 15), ("B002", 25, 3));   // 120 + 75
+            db.Execute("insert into items (itemno, itemd, unit, costp, isstock) values ('C003', '墊圈', '個', 3, true)");
+            Func<string[]> totals = () => new[] { "lblQty", "lblUnTaxedAmt" }.Select(n => Get<Control>(frm, n).Text).ToArray();
+            frm.btnEdit_Click(null, null);
+            Get<FpSpread>(frm, "ssn").Focus();
+            Get<SheetView>(frm, "sd").SetActiveCell(0, 3);
+
+            frm.btnGridInsert_Click(null, null);   // F11: a blank line above line 1
+            TypeAndEnter(frm, 0, 3, "C003");
+            TypeAndEnter(frm, 0, 7, "5");
+            TypeAndEnter(frm, 0, 8, "3");
+            Assert.Equal(new[] { "38", "210" }, totals());   // 15 + 120 + 75
+
+            Get<SheetView>(frm, "sd").SetActiveCell(2, 3);
+            frm.btnGridDelete_Click(null, null);   // F12 on the B002 line
+            Assert.Equal(new[] { "13", "135" }, totals());
         }
     }
 }

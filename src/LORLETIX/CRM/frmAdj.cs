@@ -169,7 +169,7 @@ namespace CRM
                 adj2Item.adj2.barcodeId = itemResult == null ? 0 : itemResult.barcodeId;
                 adj2Item.adj2.qty = sd.Cells[rowIndex, 7].Text.ToInt();
                 adj2Item.adj2.remark = sd.Cells[rowIndex, 8].Text.TrimEnd();
-                adjcbll.Adj2lst.Add(adj2Item);
+                adjcbll.Adj2lst.Insert(Math.Min(rowIndex, adjcbll.Adj2lst.Count), adj2Item);
             }
             catch (Exception ex)
             {

@@ -888,7 +888,7 @@ namespace CRM
 
                 _stock = stockbll.GetstockByBarcodeId(_so2.so2.barcodeId);
                 _so2.stock = _stock;
-                socbll.So2lst.Add(_so2);
+                socbll.So2lst.Insert(Math.Min(rowIndex, socbll.So2lst.Count), _so2);
 
                 getItemSubtotal();
                 getTotalAmtAndUnPaidAmt();
