@@ -61,6 +61,7 @@ namespace CRM
         bool Ready()
         {
             inner.Connection = connection.Inner;
+            connection.Commands.Add(inner);
             inner.Transaction = transaction?.Inner;
             foreach (SqliteParameter p in inner.Parameters)
             {

@@ -1,8 +1,10 @@
 // Stand-in for the Access engine (ACE OLE DB provider, System.Data.OleDb): written for this project from
 // its callers. OleDbConnection opens the "Data Source" of the Access connection string as a SQLite file
 // through Mono.Data.Sqlite (a relative path is taken from the exe's folder); a missing file is created by
-// running LanvoVan.sql from the data file's folder or the exe's folder.
+// running LanvoVan.sql from the data file's folder or the exe's folder. Close lets go of the file as Access
+// does, also when the program leaves its commands undisposed (SQLite keeps it open while one holds a statement).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -15,6 +17,7 @@ namespace CRM
         static OleDbConnection() { JetFunctions.Register(); }
 
         internal readonly SqliteConnection Inner = new SqliteConnection();
+        internal readonly HashSet<SqliteCommand> Commands = new HashSet<SqliteCommand>();
         string connectionString = "";
 
         public OleDbConnection() { }
@@ -35,7 +38,13 @@ namespace CRM
             Inner.Open();
         }
 
-        public override void Close() => Inner.Close();
+        public override void Close()
+        {
+            foreach (SqliteCommand cmd in Commands)
+                if (cmd.Connection == Inner) cmd.Connection = null;
+            Commands.Clear();
+            Inner.Close();
+        }
 
         public new OleDbTransaction BeginTransaction() => new OleDbTransaction(this, Inner.BeginTransaction());
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => BeginTransaction();
@@ -63,7 +72,7 @@ namespace CRM
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Inner.Dispose();
+            if (disposing) { Close(); Inner.Dispose(); }
             base.Dispose(disposing);
         }
 
