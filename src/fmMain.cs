@@ -18,6 +18,7 @@ namespace CRM
         public ToolStripMenuItem menuData = new ToolStripMenuItem("基本資料");
         public ToolStripMenuItem menuStock = new ToolStripMenuItem("進銷存");
         public ToolStripMenuItem menuReport = new ToolStripMenuItem("報表");
+        public ToolStripMenuItem menuSystem = new ToolStripMenuItem("系統");
         public StatusStrip statusMain = new StatusStrip();
         public TabbedMDIManagerExt mainTabForms = new TabbedMDIManagerExt();
         EEFunction EEF = new EEFunction();
@@ -34,7 +35,7 @@ namespace CRM
             {
                 statusMain.Items.Add(new ToolStripStatusLabel { Name = item, Spring = item == "FormInfo", TextAlign = System.Drawing.ContentAlignment.MiddleLeft });
             }
-            menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport });
+            menuMain.Items.AddRange(new ToolStripItem[] { menuData, menuStock, menuReport, menuSystem });
             // 功能選單: 每個作業一行
             AddMenu(menuData, "客戶/供應商", () => ShowForm<frmCmp>());
             AddMenu(menuData, "商品", () => ShowForm<frmItems>());
@@ -46,6 +47,7 @@ namespace CRM
             AddMenu(menuReport, "進貨單報表", () => ShowForm<rptPO>());
             AddMenu(menuReport, "出貨單報表", () => ShowForm<rptSO>());
             AddMenu(menuReport, "對帳單", () => ShowForm<frmBillingRpt>());
+            AddMenu(menuSystem, "還原備份", DoRestore);
             Controls.Add(statusMain);
             Controls.Add(menuMain);
             mainTabForms.AttachToMdiContainer(this);
@@ -83,6 +85,28 @@ namespace CRM
             backup.BackupFileName = Path.Combine(folder, backup.BackupFileKeyName + backup.created + ".gz");
             backup.Backup();
             backup.DeleteOldBackups();
+        }
+
+        /// <summary>
+        /// 還原備份: 選取備份檔(.gz), 還原資料庫與設定檔; 成功則結束程式, 下次啟動時讀入還原的資料
+        /// </summary>
+        private void DoRestore()
+        {
+            OpenFileDialog dlg = new OpenFileDialog { Filter = "備份檔 (*.gz)|*.gz", InitialDirectory = Program.appconfig.GetAppSetting("AutoBackUpDBPath") };
+            if (dlg.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            AutoBackup backup = new AutoBackup();
+            backup.DBFile = Path.Combine(backup.systemDirectory, Program.appconfig.GetConnectionString("dbcur"));
+            backup.RestoreFileName = dlg.FileName;
+            Program.db.Cnn.Close(); // 程式啟動時開著的連線: 關閉後資料檔才能被覆蓋
+            bool ok = backup.Restore();
+            MessageBox.Show(this, ok ? "還原完成, 程式將結束, 請重新啟動." : "還原失敗!", Text);
+            if (ok)
+            {
+                Close();
+            }
         }
 
         /// <summary>

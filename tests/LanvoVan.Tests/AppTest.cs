@@ -21,7 +21,7 @@ namespace LanvoVan.Tests
         protected readonly List<string> Messages = new List<string>();
         readonly Timer answerer = new Timer { Interval = 50 };
         protected DialogResult Answer = DialogResult.OK;
-        /// <summary>Set by a test to work a dialog itself (a look-up, the new-item dialog...) instead of closing it.</summary>
+        /// <summary>Set by a test to work a dialog itself (a look-up, the new-item dialog, a file dialog...) instead of closing it.</summary>
         protected Action<Form> OnDialog;
 
         protected AppTest()
@@ -41,7 +41,7 @@ namespace LanvoVan.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
-                if (OnDialog != null && !f.GetType().FullName.StartsWith("System.Windows.Forms."))
+                if (OnDialog != null && (!f.GetType().FullName.StartsWith("System.Windows.Forms.") || f.GetType().Name == "DialogForm"))
                 {
                     OnDialog(f);
                     continue;

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using CRM;
 using CRM.Helpers;
 using Dapper;
@@ -42,7 +43,7 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void TheStartBacksUpIntoTheBackupFolderDropsOldBackupsAndRestoreBringsTheDataBack()
+        public void TheStartBacksUpIntoTheBackupFolderDropsOldBackupsAndTheMenuRestoresTheBackup()
         {
             string folder = Path.Combine(Path.GetTempPath(), "lanvovan-backup-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -51,17 +52,31 @@ namespace LanvoVan.Tests
             SetBackupFolder(folder);
             try
             {
+                using (var db = new OleDbConnection(DB.strcnndapper))
+                    db.Execute("insert into cmp (cmpcode, cmpname) values ('BEFORE', 'before the backup')");
                 new fmMain().Dispose();
 
-                string gz = Path.Combine(folder, "LanvoVan" + DateTime.Today.ToString("yyyyMMdd") + ".gz");
-                Assert.True(File.Exists(gz));
+                string gz = "LanvoVan" + DateTime.Today.ToString("yyyyMMdd") + ".gz";
+                Assert.True(File.Exists(Path.Combine(folder, gz)));
                 Assert.False(File.Exists(old));
 
                 using (var db = new OleDbConnection(DB.strcnndapper))
                     db.Execute("insert into cmp (cmpcode, cmpname) values ('AFTER', 'after the backup')");
-                var restore = new AutoBackup { DBFile = Path.Combine(Bin, "LanvoVan.accdb"), RestoreFileName = gz };
-                Assert.True(restore.Restore());
+                // the file dialog starts in the backup folder: the user types the backup's name and clicks Open
+                // (after this tick, so that the dialogs the click may show are answered too)
+                OnDialog = f =>
+                {
+                    OnDialog = null;
+                    object dlg = Call(f, "owner");
+                    ((ComboBox)Call(dlg, "fileNameComboBox")).Text = gz;
+                    f.BeginInvoke((Action)((Button)Call(dlg, "openSaveButton")).PerformClick);
+                };
+                Main.menuSystem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "還原備份").PerformClick();
+
                 Assert.Null(new cmpBLL().GetItemByCode("AFTER"));
+                Assert.NotNull(new cmpBLL().GetItemByCode("BEFORE"));
+                Assert.Equal(new[] { "還原完成, 程式將結束, 請重新啟動." }, Messages);
+                Assert.True(Main.IsDisposed);
             }
             finally
             {

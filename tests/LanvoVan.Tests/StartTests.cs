@@ -10,7 +10,7 @@ namespace LanvoVan.Tests
         public void TheMainWindowOpensEveryFormOfItsMenu()
         {
             Assert.True(Main.IsMdiContainer);
-            var entries = Main.menuMain.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).ToList();
+            var entries = Main.menuMain.Items.Cast<ToolStripMenuItem>().Where(m => m != Main.menuSystem).SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).ToList();
             Assert.NotEmpty(entries);
             foreach (ToolStripItem entry in entries)
             {
