@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CRM;
 using Xunit;
+using SheetView = FarPoint.Win.Spread.SheetView;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -23,6 +25,8 @@ namespace LanvoVan.Tests
         protected DialogResult Answer = DialogResult.OK;
         /// <summary>Set by a test to work a dialog itself (a look-up, the new-item dialog, a file dialog...) instead of closing it.</summary>
         protected Action<Form> OnDialog;
+        /// <summary>The sheet that each print preview showed, in order.</summary>
+        protected readonly List<SheetView> Previewed = new List<SheetView>();
 
         protected AppTest()
         {
@@ -46,10 +50,25 @@ namespace LanvoVan.Tests
                     OnDialog(f);
                     continue;
                 }
+                if (f is PrintPreviewDialog preview) Previewed.Add(PrintedSheet(preview.Document));
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                 f.DialogResult = Answer;
                 f.Close();
+            }
+        }
+
+        /// <summary>The sheet that a spread's PrintSheet prints: the one its PrintPage handler holds.</summary>
+        static SheetView PrintedSheet(PrintDocument doc)
+        {
+            object closure = ((Delegate)typeof(PrintDocument).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(fi => fi.FieldType == typeof(PrintPageEventHandler)).GetValue(doc)).Target;
+            while (true)
+            {
+                FieldInfo[] fields = closure.GetType().GetFields();
+                FieldInfo sheet = fields.FirstOrDefault(fi => fi.FieldType == typeof(SheetView));
+                if (sheet != null) return (SheetView)sheet.GetValue(closure);
+                closure = fields.First(fi => fi.Name.StartsWith("CS$<>8__locals")).GetValue(closure);   // the enclosing scope's variables
             }
         }
 

@@ -72,25 +72,41 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
-        public void CustomerStatementListsItsOrdersInTheRangeWithTheirTotal()
+        public void EachStatementFromOneScreenIsPrintedWithItsOwnOrdersAndTotal()
         {
+            AddOrder("po", 1, "2024/03/10", 4, 50, 10, 0, 0);     // 應付 210
             AddOrder("so", 1, "2024/03/05", 2, 100, 10, 10, 0);   // 應收 200
             AddOrder("so", 2, "2024/03/20", 1, 500, 25, 0, 60);   // 應收 585
             AddOrder("so", 3, "2024/04/10", 3, 100, 15, 0, 0);    // 四月, 不在範圍
             frmBillingRpt rpt = Open<frmBillingRpt>();
+            var dateS = Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateS");
+            var dateE = Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateE");
             Field<Syncfusion.Windows.Forms.Tools.TextBoxExt>(rpt, "txtCmp").Text = "C01";
-            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateS").Text = "2024/03/01";
-            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateE").Text = "2024/03/31";
+            dateS.Text = "2024/03/01";
+            dateE.Text = "2024/03/31";
 
-            Field<System.Windows.Forms.Button>(rpt, "button2").PerformClick();   // 應收對帳單
+            Field<System.Windows.Forms.Button>(rpt, "button3").PerformClick();   // 應付對帳單
+            Field<System.Windows.Forms.Button>(rpt, "button2").PerformClick();   // then 應收對帳單 on the same screen
 
-            SheetView sdPrint = Field<SheetView>(rpt, "sdPrint");
-            string Line(int r) => string.Join(" ", Enumerable.Range(0, 9).Select(c => sdPrint.GetText(r, c).Trim()).Where(t => t != ""));
-            Assert.Equal("1 2024/03/05 1 R1 200 10 10 0 200", Line(7));
-            Assert.Equal("2 2024/03/20 2 R2 500 25 0 60 585", Line(8));
-            Assert.Equal("總計： 700 35 10 60 785", Line(9));
-            Assert.Equal("簽名：", Line(10));
-            Assert.Equal(new[] { "" }, Messages);   // the (untitled) print preview
+            string Line(SheetView sheet, int r) => string.Join(" ", Enumerable.Range(0, 9).Select(c => sheet.GetText(r, c).Trim()).Where(t => t != ""));
+            SheetView ap = Previewed[0], ar = Previewed[1];
+            Assert.Equal("1 2024/03/10 1 R1 200 10 0 0 210", Line(ap, 7));
+            Assert.Equal("總計： 200 10 0 0 210", Line(ap, 8));
+            Assert.Equal("1 2024/03/05 1 R1 200 10 10 0 200", Line(ar, 7));
+            Assert.Equal("2 2024/03/20 2 R2 500 25 0 60 585", Line(ar, 8));
+            Assert.Null(ar.Cells[8, 0].Border);
+            Assert.Equal("總計： 700 35 10 60 785", Line(ar, 9));
+            Assert.All(Enumerable.Range(0, 10), c => Assert.Equal(1, ar.Cells[9, c].ColumnSpan));   // each amount in its own cell
+            Assert.Equal("簽名：", Line(ar, 10));
+
+            dateS.Text = "2024/01/01";
+            dateE.Text = "2024/01/31";
+            Field<System.Windows.Forms.Button>(rpt, "button2").PerformClick();   // no order in January
+            dateE.Text = "2024/02/30";
+            Field<System.Windows.Forms.Button>(rpt, "button2").PerformClick();
+
+            Assert.Equal(2, Previewed.Count);
+            Assert.Equal(new[] { "", "", "沒有資料可列印", "日期錯誤!" }, Messages);   // the two (untitled) print previews
         }
 
         [Fact]

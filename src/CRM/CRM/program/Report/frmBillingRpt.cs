@@ -75,6 +75,11 @@ namespace CRM
         private void DoBilling(string datatype, string x)
         {
             if (!EEF.chkDBMaster(txtCmp)) return;
+            if (!EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateS, false) || !EEF.txtValidateDateStringFormat("Date", "日期", txtQryDateE, false))
+            {
+                DisplayMessageBoxAdv(this.Text, "日期錯誤!", BtnType.OK, IconType.Warning);
+                return;
+            }
             try
             {
                 int cmpId = MyExtensions.ToInt(txtCmp.Tag, 0);
@@ -92,6 +97,11 @@ namespace CRM
                 DataTable dt = new DataTable();
                 dt.Load(db.ExecuteReader(sql));
                 db.Close();
+                if (dt.Rows.Count == 0)
+                {
+                    DisplayMessageBoxAdv(this.Text, "沒有資料可列印", BtnType.OK, IconType.Info, fmname: this.Name);
+                    return;
+                }
                 SheetView sdDetail = new SheetView();
                 sdDetail.DataSource = dt;
                 for (int col = sdCCols.untaxedamt; col <= sdCCols.payamt; col++)
@@ -100,8 +110,10 @@ namespace CRM
                     for (int row = 0; row < sdDetail.RowCount; row++) { total += MyExtensions.ToInt(sdDetail.GetValue(row, col), 0); }
                     sdDetail.ColumnFooter.Cells[0, col].Value = total;
                 }
-                DoRpt(null, sdDetail, cmpId, datatype, txtQryDateS.Text, txtQryDateE.Text, string.Format("{0:yyyy/MM/dd}", DateTime.Now),
-                    TaxValue: MyExtensions.ToInt(sdDetail.ColumnFooter.Cells[0, sdCCols.taxamt].Value, 0));
+                // 每張對帳單印在新的樣板上: DoRpt 只清掉文字, 上一張的列數、合併儲存格與框線會留在 sdPrint
+                using (frmBillingRpt rpt = new frmBillingRpt())
+                    rpt.DoRpt(null, sdDetail, cmpId, datatype, txtQryDateS.Text, txtQryDateE.Text, string.Format("{0:yyyy/MM/dd}", DateTime.Now),
+                        TaxValue: MyExtensions.ToInt(sdDetail.ColumnFooter.Cells[0, sdCCols.taxamt].Value, 0));
             }
             catch (Exception ex)
             {
