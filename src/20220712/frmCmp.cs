@@ -354,8 +354,8 @@ namespace CRM
             if (txtQryCmpMix.Text.TrimEnd() != "") sqlWhere += EEBF.GetSqlWhereMaster("cmpmix", txtQryCmpMix, "a", "");
 
             //bizday
-            string strDateS = (txtQryDateS.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtQryDateS.Text).ToString("MM/dd/yyyy") + " 00:00:00");
-            string strDateE = (txtQryDateE.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtQryDateE.Text).ToString("MM/dd/yyyy") + " 23:59:59");
+            string strDateS = (txtQryDateS.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtQryDateS.Text).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " 00:00:00");
+            string strDateE = (txtQryDateE.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtQryDateE.Text).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " 23:59:59");
             var condiction = txtQryCondition.Text.ToLower();
             if (txtQryDateS.Text.Replace("/", "").TrimEnd() == "" && txtQryDateE.Text.Replace("/", "").TrimEnd() != "") condiction = "edate";
             if (txtQryDateS.Text.Replace("/", "").TrimEnd() != "" && txtQryDateE.Text.Replace("/", "").TrimEnd() == "") condiction = "sdate";

@@ -674,8 +674,8 @@ namespace CRM
         public string GetSqlWhereDate(string name, TextBox txtDateS, TextBox txtDateE, string tablealias, string DFValue = "")
         {
             string sqlwhere = "";
-            string txtS = txtDateS.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtDateS.Text).ToString("MM/dd/yyyy");
-            string txtE = txtDateE.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtDateE.Text).ToString("MM/dd/yyyy");
+            string txtS = txtDateS.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtDateS.Text).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            string txtE = txtDateE.Text.Replace("/", "").TrimEnd() == "" ? "" : DateTime.Parse(txtDateE.Text).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             string _DateReach = "";
 
             if (txtDateS.Text.Replace("/", "").TrimEnd() == "" && txtDateE.Text.Replace("/", "").TrimEnd() != "")

@@ -48,7 +48,7 @@ namespace CRM
                         cmpcode = txtSupp.Text.TrimEnd(),
                         cmpname = txtCmpSName.Text.TrimEnd(),
                         cmpsname = txtCmpSName.Text.TrimEnd(),
-                        createdby = 1,
+                        createdby = myform.UserId,
                         created = systime,
                     }, transaction: trans);
                     cmd.CommandText = "select @@Identity";
@@ -85,7 +85,7 @@ namespace CRM
                         shipamt = pocbll.po1.shipamt,
                         remark1 = pocbll.po1.remark1,
                         tagpo= pocbll.po1.tagpo,
-                        createdby = 1,
+                        createdby = myform.UserId,
                         created = systime,
                     }, transaction: trans);
                     cmd.CommandText = "select @@Identity";
@@ -130,7 +130,7 @@ namespace CRM
                         shipamt = pocbll.po1.shipamt,
                         remark1 = pocbll.po1.remark1,
                         tagpo = pocbll.po1.tagpo,
-                        updatedby = 1,
+                        updatedby = myform.UserId,
                         updated = systime,
                         poId = idTextBox.Text,
                     }, transaction: trans);
@@ -197,7 +197,7 @@ namespace CRM
                             price = detail.po2.price,
                             amt = detail.po2.amt,
                             remark = detail.po2.remark,
-                            updatedby = 1,
+                            updatedby = myform.UserId,
                             updated = systime,
                         }, transaction: trans);
                     }
@@ -224,7 +224,7 @@ namespace CRM
                             price = detail.po2.price,
                             amt = detail.po2.amt,
                             remark = detail.po2.remark,
-                            updatedby = 1,
+                            updatedby = myform.UserId,
                             updated = systime,
                             Id = idTextBox.Text,
                             datatype = "A",
@@ -268,7 +268,7 @@ namespace CRM
                             invoiceno = pocbll.po1.invoiceno,
                             keyId = pocbll.po1.poId,
                             payamt = pocbll.pay1.payamt,
-                            createdby = 1,
+                            createdby = myform.UserId,
                             created = systime,
                         }, transaction: trans);
                     }
@@ -294,7 +294,7 @@ namespace CRM
                         invoiceno = pocbll.po1.invoiceno,
                         keyId = pocbll.po1.poId,
                         payamt = pocbll.pay1.payamt,
-                        updatedby = 1,
+                        updatedby = myform.UserId,
                         updated = systime,
                         Id = payId,
                     }, transaction: trans);

@@ -937,14 +937,14 @@ namespace CRM
             switch(date)
             {
                 case "today":
-                    date1 = DateTime.Now.AddMonths(+0).ToString("yyyy/MM/dd") + " 00:00:00";
-                    date2 = DateTime.Now.AddMonths(+0).ToString("yyyy/MM/dd") + " 23:59:59";
+                    date1 = DateTime.Now.AddMonths(+0).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 00:00:00";
+                    date2 = DateTime.Now.AddMonths(+0).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 23:59:59";
                     sqlWhere += "  and a.created  >= #" + date1 + "#";
                     sqlWhere += "  and a.created  <= #" + date2 + "#";
                     break;
                 case "week":
-                    date1 = DateTime.Now.AddMonths(+0).AddDays(-6).ToString("yyyy/MM/dd") + " 00:00:00";
-                    date2 = DateTime.Now.AddMonths(+0).ToString("yyyy/MM/dd") + " 23:59:59";
+                    date1 = DateTime.Now.AddMonths(+0).AddDays(-6).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 00:00:00";
+                    date2 = DateTime.Now.AddMonths(+0).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 23:59:59";
                     sqlWhere += "  and a.created  >= #" + date1 + "#";
                     sqlWhere += "  and a.created  <= #" + date2 + "#";
                     break;

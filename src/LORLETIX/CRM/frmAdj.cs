@@ -369,8 +369,8 @@ namespace CRM
 
         private String getQrysqlWhere(String sqlWhere)
         {            
-            String fdt = txtQryDateS.Text.Replace("/", "").TrimEnd() == "" ? "" : (DateTime.Parse(txtQryDateS.Text)).ToString("MM/dd/yyyy");
-            String tdt = txtQryDateE.Text.Replace("/", "").TrimEnd() == "" ? "" : (DateTime.Parse(txtQryDateE.Text)).ToString("MM/dd/yyyy");
+            String fdt = txtQryDateS.Text.Replace("/", "").TrimEnd() == "" ? "" : (DateTime.Parse(txtQryDateS.Text)).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            String tdt = txtQryDateE.Text.Replace("/", "").TrimEnd() == "" ? "" : (DateTime.Parse(txtQryDateE.Text)).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             String flagSTE = "";
             if (txtQryDateS.Text.Replace("/", "").TrimEnd() == "" && txtQryDateE.Text.Replace("/", "").TrimEnd() != "") { flagSTE = "edate"; }
             if (txtQryDateS.Text.Replace("/", "").TrimEnd() != "" && txtQryDateE.Text.Replace("/", "").TrimEnd() == "") { flagSTE = "sdate"; }

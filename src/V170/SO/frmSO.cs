@@ -66,7 +66,7 @@ namespace CRM
                             address = txtSOAddress.Text.TrimEnd(),
                             addressshipping = txtSOAddress.Text.TrimEnd(),
                             addressinvoice = txtSOAddress.Text.TrimEnd(),
-                            createdby = 1,
+                            createdby = myform.UserId,
                             created = currentDT,
                         }, myOleDbTransaction);
 
@@ -114,7 +114,7 @@ namespace CRM
                             shipamt = socbll.so1.shipamt,
                             remark1 = socbll.so1.remark1,
                             tagso = socbll.so1.tagso,
-                            createdby = 1,
+                            createdby = myform.UserId,
                             created = currentDT
                         }, myOleDbTransaction);
 
@@ -170,7 +170,7 @@ namespace CRM
                             shipamt = socbll.so1.shipamt,
                             remark1 = socbll.so1.remark1,
                             tagso = socbll.so1.tagso,
-                            updatedby = 1,
+                            updatedby = myform.UserId,
                             updated = currentDT,
                             soId = idTextBox.Text
                         }, myOleDbTransaction);
@@ -249,7 +249,7 @@ namespace CRM
                                 price = detailSo2.so2.price,
                                 amt = detailSo2.so2.amt,
                                 remark = detailSo2.so2.remark,
-                                updatedby = 1,
+                                updatedby = myform.UserId,
                                 updated = currentDT
                             }, myOleDbTransaction);
                     }
@@ -277,7 +277,7 @@ namespace CRM
                                 price = detailSo2.so2.price,
                                 amt = detailSo2.so2.amt,
                                 remark = detailSo2.so2.remark,
-                                updatedby = 1,
+                                updatedby = myform.UserId,
                                 updated = currentDT,
                                 Id = idTextBox.Text,
                                 datatype = "A",
@@ -323,7 +323,7 @@ namespace CRM
                                 invoiceno = socbll.so1.invoiceno,
                                 keyId = socbll.so1.soId,
                                 payamt = socbll.pay1.payamt,
-                                createdby = 1,
+                                createdby = myform.UserId,
                                 created = currentDT
                             }, myOleDbTransaction);
                     }
@@ -350,7 +350,7 @@ namespace CRM
                             invoiceno = socbll.so1.invoiceno,
                             keyId = socbll.so1.soId,
                             payamt = socbll.pay1.payamt,
-                            updatedby = 1,
+                            updatedby = myform.UserId,
                             updated = currentDT,
                             Id = payId
                         }, myOleDbTransaction);

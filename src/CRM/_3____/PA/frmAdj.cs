@@ -42,7 +42,7 @@ namespace CRM
                     {
                         adjtypeId = adjcbll.adjtype == null ? 0 : adjcbll.adjtype.adjtypeId,
                         adjdate = adjcbll.adj1.adjdate, refno = adjcbll.adj1.refno,
-                        agent = adjcbll.adj1.agent, remark1 = adjcbll.adj1.remark1, createdby = 1,
+                        agent = adjcbll.adj1.agent, remark1 = adjcbll.adj1.remark1, createdby = myform.UserId,
                         created = updated
                     }, tran);
                     cmd.CommandText = "select @@Identity";
@@ -66,7 +66,7 @@ namespace CRM
                         adjdate = adjcbll.adj1.adjdate, 
                         refno = adjcbll.adj1.refno, 
                         agent = adjcbll.adj1.agent,
-                        remark1 = adjcbll.adj1.remark1, updatedby = 1, 
+                        remark1 = adjcbll.adj1.remark1, updatedby = myform.UserId, 
                         updated = updated, 
                         adjId = idTextBox.Text
                     }, tran);
@@ -129,7 +129,7 @@ namespace CRM
                         {
                             Id = idTextBox.Text, seq = item.adj2.seq,
                             barcodeId = item.adj2.barcodeId, isstock = item.items.isstock,
-                            qty = item.adj2.qty, remark = item.adj2.remark, updatedby = 1,
+                            qty = item.adj2.qty, remark = item.adj2.remark, updatedby = myform.UserId,
                             updated = updated
                         }, tran);
                     }
@@ -151,7 +151,7 @@ namespace CRM
                             isstock = item.items.isstock,
                             qty = item.adj2.qty, 
                             remark = item.adj2.remark, 
-                            updatedby = 1,
+                            updatedby = myform.UserId,
                             updated = updated, 
                             Id = idTextBox.Text, 
                             seq = seq

@@ -95,7 +95,7 @@ namespace CRM
                         envtypeId = mycmpc.enveloptype == null ? 0 : mycmpc.enveloptype.envtypeId,
                         taxtype = mycmpc.mycmp.taxtype,
                         remark = mycmpc.mycmp.remark,
-                        createdby = 1,
+                        createdby = myform.UserId,
                         created = curDate
 
 
@@ -110,7 +110,7 @@ namespace CRM
                         empno = strLoginName,
                         empname = strinchargeperson,
                         passw = strpassw,
-                        updatedby = 1,
+                        updatedby = myform.UserId,
                         updated = curDate
 
                     }, myTran);
@@ -184,7 +184,7 @@ namespace CRM
                         envtypeId = mycmpc.enveloptype == null ? 0 : mycmpc.enveloptype.envtypeId,
                         taxtype = mycmpc.mycmp.taxtype,
                         remark = mycmpc.mycmp.remark,
-                        updatedby = 1,
+                        updatedby = myform.UserId,
                         updated = curDate,
                         cmpId = idTextBox.Text
 
@@ -203,7 +203,7 @@ namespace CRM
                     {
                         empno = strLoginName,
                         passw = strpassw,
-                        updatedby = 1,
+                        updatedby = myform.UserId,
                         updated = curDate,
                         empId = txtEmpId.Text
 
@@ -219,7 +219,7 @@ namespace CRM
                 cnn.Execute(strsql, new
                 {
                     taxrate = txtTaxRate.Text.ToString(),
-                    updatedby = 1,
+                    updatedby = myform.UserId,
                     updated = curDate
 
                 }, myTran);
@@ -269,7 +269,7 @@ namespace CRM
                             termscode = iHv.terms.termscode,
                             termsd = iHv.terms.termsd,
                             isuse = iHv.isuse.ToUpper() == "Y" ? 1 : 0,
-                            createdby = 1,
+                            createdby = myform.UserId,
                             created = curDate,
 
                         }, myTran);
@@ -290,7 +290,7 @@ namespace CRM
                             termscode = iHv.terms.termscode,
                             termsd = iHv.terms.termsd,
                             isuse = iHv.isuse.ToUpper() == "Y" ? 1 : 0,
-                            updatedby = 1,
+                            updatedby = myform.UserId,
                             updated = curDate,
                             termsId = intTermsId
 
@@ -341,7 +341,7 @@ namespace CRM
                             paytypecode = iHv.paytype.paytypecode,
                             paytyped = iHv.paytype.paytyped,
                             isuse = iHv.isuse.ToUpper() == "Y" ? 1 : 0,
-                            createdby = 1,
+                            createdby = myform.UserId,
                             created = curDate,
 
                         }, myTran);
@@ -362,7 +362,7 @@ namespace CRM
                             paytypecode = iHv.paytype.paytypecode,
                             paytyped = iHv.paytype.paytyped,
                             isuse = iHv.isuse.ToUpper() == "Y" ? 1 : 0,
-                            updatedby = 1,
+                            updatedby = myform.UserId,
                             updated = curDate,
                             paytypeId = intId
 
