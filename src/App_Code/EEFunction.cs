@@ -331,7 +331,11 @@ namespace CRM
                 return true;
             }
 
-            return true;
+            using (var cnn = new OleDbConnection(DB.strcnndapper))
+            {
+                var rights = CheckProgramRight(ProgramCode, cnn);
+                return rights != null && (bool)typeof(ProgramRights).GetProperty(authflag).GetValue(rights, null);
+            }
         }
         #endregion
 
