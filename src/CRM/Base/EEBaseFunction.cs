@@ -591,7 +591,7 @@ namespace CRM
 
             if (name.ToLower() == "category")
             {
-                _qrycat = " and " + tablealias + ".catId = '" + txt.Tag.ToString().Replace("'", "''") + "'";
+                _qrycat = " and " + tablealias + ".catId = '" + Convert.ToString(txt.Tag).Replace("'", "''") + "'";
                 sqlwhere1 = " and " + tablealias + ".catId in " + "(select catId from category where categorycode = '"
                                 + txt.Text.ToString().Replace("'", "''") + "')";
             }
