@@ -49,12 +49,12 @@ namespace CRM
         public int GetNextId(int tagadjId)
         {
             string sql = "select * from tagadj where tagadjId > " + tagadjId.ToString() + " order by tagadjId";
-            return db.Query<tagadj>(sql).FirstOrDefault().tagadjId;
+            return db.Query<tagadj>(sql).FirstOrDefault()?.tagadjId ?? tagadjId;
         }
         public int GetPriorId(int tagadjId)
         {
             string sql = "select * from tagadj where tagadjId < " + tagadjId.ToString() + " order by tagadjId desc ";
-            return db.Query<tagadj>(sql).FirstOrDefault().tagadjId;
+            return db.Query<tagadj>(sql).FirstOrDefault()?.tagadjId ?? tagadjId;
         }
         public int GetTotalCount()
         {

@@ -49,12 +49,12 @@ namespace CRM
         public int GetNextId(int tagcmpId)
         {
             string sql = "select * from tagcmp where tagcmpId > " + tagcmpId.ToString() + " order by tagcmpId";
-            return db.Query<tagcmp>(sql).FirstOrDefault().tagcmpId;
+            return db.Query<tagcmp>(sql).FirstOrDefault()?.tagcmpId ?? tagcmpId;
         }
         public int GetPriorId(int tagcmpId)
         {
             string sql = "select * from tagcmp where tagcmpId < " + tagcmpId.ToString() + " order by tagcmpId desc ";
-            return db.Query<tagcmp>(sql).FirstOrDefault().tagcmpId;
+            return db.Query<tagcmp>(sql).FirstOrDefault()?.tagcmpId ?? tagcmpId;
         }
         public int GetTotalCount()
         {

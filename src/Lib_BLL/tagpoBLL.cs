@@ -49,12 +49,12 @@ namespace CRM
         public int GetNextId(int tagpoId)
         {
             string sql = "select * from tagpo where tagpoId > " + tagpoId.ToString() + " order by tagpoId";
-            return db.Query<tagpo>(sql).FirstOrDefault().tagpoId;
+            return db.Query<tagpo>(sql).FirstOrDefault()?.tagpoId ?? tagpoId;
         }
         public int GetPriorId(int tagpoId)
         {
             string sql = "select * from tagpo where tagpoId < " + tagpoId.ToString() + " order by tagpoId desc ";
-            return db.Query<tagpo>(sql).FirstOrDefault().tagpoId;
+            return db.Query<tagpo>(sql).FirstOrDefault()?.tagpoId ?? tagpoId;
         }
         public int GetTotalCount()
         {

@@ -122,12 +122,12 @@ namespace CRM
         public int GetNextId(int settingId)
         {
             string projcnn = "select * from apsettings where settingId > '" + settingId.ToString() + "' order by settingId";
-            return db.Query<Models.apsettings>(projcnn).FirstOrDefault().settingId;
+            return db.Query<Models.apsettings>(projcnn).FirstOrDefault()?.settingId ?? settingId;
         }
         public int GetPriorId(int settingId)
         {
             string projcnn = "select * from apsettings where settingId < '" + settingId.ToString() + "' order by settingId desc ";
-            return db.Query<Models.apsettings>(projcnn).FirstOrDefault().settingId;
+            return db.Query<Models.apsettings>(projcnn).FirstOrDefault()?.settingId ?? settingId;
         }
         public int GetTotalCount()
         {

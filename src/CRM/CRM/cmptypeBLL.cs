@@ -47,12 +47,12 @@ namespace CRM
         public int GetNextId(int cmptypeId)
         {
             string projcnn = "select * from cmptype where cmptypeId > " + cmptypeId.ToString() + " order by cmptypeId";
-            return db.Query<Models.cmptype>(projcnn).FirstOrDefault().cmptypeId;
+            return db.Query<Models.cmptype>(projcnn).FirstOrDefault()?.cmptypeId ?? cmptypeId;
         }
         public int GetPriorId(int cmptypeId)
         {
             string projcnn = "select * from cmptype where cmptypeId < " + cmptypeId.ToString() + " order by cmptypeId desc ";
-            return db.Query<Models.cmptype>(projcnn).FirstOrDefault().cmptypeId;
+            return db.Query<Models.cmptype>(projcnn).FirstOrDefault()?.cmptypeId ?? cmptypeId;
         }
         public int GetTotalCount()
         {

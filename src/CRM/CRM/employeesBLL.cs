@@ -72,12 +72,12 @@ namespace CRM
         public int GetNextId(int empId)
         {
             string projcnn = "select * from employees where empId > '" + empId.ToString() + "' order by empId";
-            return db.Query<Models.employees>(projcnn).FirstOrDefault().empId;
+            return db.Query<Models.employees>(projcnn).FirstOrDefault()?.empId ?? empId;
         }
         public int GetPriorId(int empId)
         {
             string projcnn = "select * from employees where empId < '" + empId.ToString() + "' order by empId desc ";
-            return db.Query<Models.employees>(projcnn).FirstOrDefault().empId;
+            return db.Query<Models.employees>(projcnn).FirstOrDefault()?.empId ?? empId;
         }
         public int GetTotalCount()
         {

@@ -53,12 +53,12 @@ namespace CRM
         public int GetNextId(int envtypeId)
         {
             string projcnn = "select * from enveloptype where envtypeId > " + envtypeId.ToString() + " order by envtypeId";
-            return db.Query<Models.enveloptype>(projcnn).FirstOrDefault().envtypeId;
+            return db.Query<Models.enveloptype>(projcnn).FirstOrDefault()?.envtypeId ?? envtypeId;
         }
         public int GetPriorId(int envtypeId)
         {
             string projcnn = "select * from enveloptype where envtypeId < " + envtypeId.ToString() + " order by envtypeId desc ";
-            return db.Query<Models.enveloptype>(projcnn).FirstOrDefault().envtypeId;
+            return db.Query<Models.enveloptype>(projcnn).FirstOrDefault()?.envtypeId ?? envtypeId;
         }
         public int GetTotalCount()
         {

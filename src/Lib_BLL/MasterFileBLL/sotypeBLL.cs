@@ -44,12 +44,12 @@ namespace CRM
         public int GetNextId(int sotypeId)
         {
             string sql = "select * from sotype where sotypeId > " + sotypeId.ToString() + " order by sotypeId";
-            return db.Query<sotype>(sql).FirstOrDefault().sotypeId;
+            return db.Query<sotype>(sql).FirstOrDefault()?.sotypeId ?? sotypeId;
         }
         public int GetPriorId(int sotypeId)
         {
             string sql = "select * from sotype where sotypeId < " + sotypeId.ToString() + " order by sotypeId desc ";
-            return db.Query<sotype>(sql).FirstOrDefault().sotypeId;
+            return db.Query<sotype>(sql).FirstOrDefault()?.sotypeId ?? sotypeId;
         }
         public int GetTotalCount()
         {

@@ -54,13 +54,13 @@ namespace CRM
         public int GetNextId(int termsId)
         {
             string sqry = "select * from terms where termsId > " + termsId.ToString() + " order by termsId";
-            int nextId = db.Query<terms>(sqry).FirstOrDefault().termsId;
+            int nextId = db.Query<terms>(sqry).FirstOrDefault()?.termsId ?? termsId;
             return nextId;
         }
         public int GetPriorId(int termsId)
         {
             string sqry = "select * from terms where termsId < " + termsId.ToString() + " order by termsId desc ";
-            int priorId = db.Query<terms>(sqry).FirstOrDefault().termsId;
+            int priorId = db.Query<terms>(sqry).FirstOrDefault()?.termsId ?? termsId;
             return priorId;
         }
         public int GetTotalCount()

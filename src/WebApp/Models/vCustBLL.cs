@@ -65,13 +65,13 @@ namespace CRM
         public int GetNextId(int cmpId)
         {
             string sqry = "select * from vCust where cmpId > " + cmpId.ToString() + " order by cmpId";
-            int nextId = db.Query<cmp>(sqry).FirstOrDefault().cmpId;
+            int nextId = db.Query<cmp>(sqry).FirstOrDefault()?.cmpId ?? cmpId;
             return nextId;
         }
         public int GetPriorId(int cmpId)
         {
             string sqry = "select * from vCust where cmpId < " + cmpId.ToString() + " order by cmpId desc ";
-            int priorId = db.Query<cmp>(sqry).FirstOrDefault().cmpId;
+            int priorId = db.Query<cmp>(sqry).FirstOrDefault()?.cmpId ?? cmpId;
             return priorId;
         }
         public int GetTotalCount()

@@ -35,14 +35,14 @@ namespace CRM
         public int GetNextId(int payId)
         {
             string sqry = "select * from vPay where payId > " + payId.ToString() + " order by payId";
-            int nextId = db.Query<vPay>(sqry).FirstOrDefault().payId;
+            int nextId = db.Query<vPay>(sqry).FirstOrDefault()?.payId ?? payId;
             return nextId;
         }
 
         public int GetPriorId(int payId)
         {
             string sqry = "select * from vPay where payId < " + payId.ToString() + " order by payId desc ";
-            int priorId = db.Query<vPay>(sqry).FirstOrDefault().payId;
+            int priorId = db.Query<vPay>(sqry).FirstOrDefault()?.payId ?? payId;
             return priorId;
         }
         public int GetTotalCount()
