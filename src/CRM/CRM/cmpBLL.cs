@@ -89,12 +89,12 @@ namespace CRM
         public int GetNextId(int cmpId)
         {
             string projcnn = "select * from cmp where cmpId > " + cmpId.ToString() + " order by cmpId";
-            return db.Query<Models.cmp>(projcnn).FirstOrDefault().cmpId;
+            return db.Query<Models.cmp>(projcnn).FirstOrDefault()?.cmpId ?? cmpId;
         }
         public int GetPriorId(int cmpId)
         {
             string projcnn = "select * from cmp where cmpId < " + cmpId.ToString() + " order by cmpId desc ";
-            return db.Query<Models.cmp>(projcnn).FirstOrDefault().cmpId;
+            return db.Query<Models.cmp>(projcnn).FirstOrDefault()?.cmpId ?? cmpId;
         }
         public int GetTotalCount()
         {
