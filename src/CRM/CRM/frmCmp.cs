@@ -60,7 +60,7 @@ namespace CRM
                               cmpc.cmp.chkoutday, 
                              
                                cmpc.cmp.salecontact, cmpc.cmp.salecontactphone, cmpc.cmp.acctcontact, cmpc.cmp.acctphone, cmpc.cmp.remark, 
-                               createdby = 1, created = syncDT
+                               createdby = myform.UserId, created = syncDT
                         }, transaction : trans);
 
                     cmd.CommandText = "select @@Identity";
