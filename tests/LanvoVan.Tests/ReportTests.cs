@@ -110,6 +110,30 @@ namespace LanvoVan.Tests
         }
 
         [Fact]
+        public void StatementOfTwoFullPagesHasItsSecondPageOnTheTemplateAndEndsOnIt()
+        {
+            for (int id = 1; id <= 70; id++)
+                AddOrder("so", id, "2024/03/" + (id % 28 + 1), 1, 100, 5, 0, 0);   // 35 lines a page
+            frmBillingRpt rpt = Open<frmBillingRpt>();
+            Field<Syncfusion.Windows.Forms.Tools.TextBoxExt>(rpt, "txtCmp").Text = "C01";
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateS").Text = "2024/03/01";
+            Field<Syncfusion.Windows.Forms.Tools.MaskedEditBox>(rpt, "txtQryDateE").Text = "2024/03/31";
+
+            Field<System.Windows.Forms.Button>(rpt, "button2").PerformClick();   // 應收對帳單
+
+            SheetView ar = Previewed.Single();
+            Assert.Equal(new[] { "" }, Messages);
+            Assert.Equal(90, ar.RowCount);                                     // two pages of 45 rows
+            Assert.All(Enumerable.Range(41, 4), r => Assert.Equal(1, ar.Cells[r, 0].ColumnSpan));   // page 2's header starts on row 45, not over page 1's foot
+            Assert.Equal(10, ar.Cells[46, 0].ColumnSpan);
+            Assert.Equal("頁次：2 / 2", ar.GetText(50, 7));
+            Assert.Equal("36", ar.GetText(52, 0));
+            Assert.Equal("70", ar.GetText(86, 0));
+            Assert.Equal("總計：", ar.GetText(87, 3));
+            Assert.StartsWith("簽名：", ar.GetText(88, 7));
+        }
+
+        [Fact]
         public void StatementWithNoCompanyCodeIsRefused()
         {
             frmBillingRpt rpt = Open<frmBillingRpt>();

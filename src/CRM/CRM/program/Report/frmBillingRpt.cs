@@ -203,7 +203,7 @@ namespace CRM
                     dataSource = this.sdPrint.GetClipDataObject(false, new FarPoint.Win.Spread.Model.CellRange(0, 0, iPagerowCount, iColcnt), ClipboardCopyOptions.All);
                     this.sdPrint.ClipboardCopy(new FarPoint.Win.Spread.Model.CellRange(0, 0, iPagerowCount, iColcnt), ClipboardCopyOptions.All);
                     this.sdPrint.SetActiveCell(iCP * iPagerowCount, 0);
-                    this.sdPrint.SetClipSpecial(iCP * (this.RptHRowcnt + this.RptDataRowCnt), 0, iPagerowCount, iColcnt, dataSource, ClipboardPasteOptions.All);
+                    this.sdPrint.SetClipSpecial(iCP * iPagerowCount, 0, iPagerowCount, iColcnt, dataSource, ClipboardPasteOptions.All);
                     this.sdPrint.ClipboardPaste(ClipboardPasteOptions.All);
 
                     this.sdPrint.SetRowPageBreak(iCP * iPagerowCount, true);
@@ -286,7 +286,7 @@ namespace CRM
                         ssSheet.Cells[iRowcnt, 9].Text = MyExtensions.ToInt(sdDetail.GetValue(row, 9), 0).ToString("#,0");
 
                         tmpPagerowcount++;
-                        if ((pageCount > 1) && (tmpPagerowcount > (this.RptDataRowCnt - 1)))
+                        if ((pageCount > 1) && (tmpPagerowcount > (this.RptDataRowCnt - 1)) && (row < sdDetail.RowCount - 1))
                         {
                             ssSheet.SetRowPageBreak(pageindex * iBody_rowcnt, true);
                             pageindex++;
