@@ -24,6 +24,7 @@ namespace CRM
             OleDbCommand cmd = new OleDbCommand();
             cmd.Connection = oConn;
             OleDbTransaction trans = oConn.BeginTransaction();
+            bool isNewDoc = idTextBox.Text.TrimEnd() == "";
             cmd.Transaction = trans;
             try
             {
@@ -311,6 +312,12 @@ namespace CRM
             catch (Exception ex)
             {
                 trans.Rollback();
+                if (isNewDoc)
+                {
+                    idTextBox.Text = "";
+                    btnId.Text = "";
+                    pocbll.po1.poId = 0;
+                }
                 DisplayMessageBoxAdv(this.Text, "SaveError:" + (ex.InnerException ?? ex).Message, BtnType.OK, IconType.Info, "");
                 return false;
             }

@@ -1049,6 +1049,7 @@ namespace CRM
             OleDbCommand cmd = new OleDbCommand();
             cmd.Connection = connection;
             OleDbTransaction tx = connection.BeginTransaction();
+            bool isNewDoc = idTextBox.Text.TrimEnd() == "";
             cmd.Transaction = tx;
 
             try
@@ -1195,6 +1196,12 @@ namespace CRM
             catch (Exception ex)
             {
                 tx.Rollback();
+                if (isNewDoc)
+                {
+                    idTextBox.Text = "";
+                    btnId.Text = "";
+                    itemc.items.barcodeId = 0;
+                }
                 DisplayMessageBoxAdv(this.Text, "SaveError:" + (ex.InnerException ?? ex).Message, BtnType.OK, IconType.Info, this.Name);
                 return false;
             }

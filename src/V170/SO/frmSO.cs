@@ -24,6 +24,7 @@ namespace CRM
 
             // Start a local transaction.
             OleDbTransaction myOleDbTransaction = conn.BeginTransaction();
+            bool isNewDoc = idTextBox.Text.TrimEnd() == "";
             cmd.Transaction = myOleDbTransaction;
 
             try
@@ -371,6 +372,12 @@ namespace CRM
             catch (Exception ex)
             {
                 myOleDbTransaction.Rollback();
+                if (isNewDoc)
+                {
+                    idTextBox.Text = "";
+                    btnId.Text = "";
+                    socbll.so1.soId = 0;
+                }
                 DisplayMessageBoxAdv(this.Text, "SaveError:" + (ex.InnerException ?? ex).Message, BtnType.OK, IconType.Info);
                 return false;
             }

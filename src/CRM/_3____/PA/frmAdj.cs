@@ -24,6 +24,7 @@ namespace CRM
             OleDbCommand cmd = new OleDbCommand();
             cmd.Connection = conn;
             OleDbTransaction tran = conn.BeginTransaction();
+            bool isNewDoc = idTextBox.Text.TrimEnd() == "";
             cmd.Transaction = tran;
             try
             {
@@ -177,6 +178,12 @@ namespace CRM
             catch (Exception ex)
             {
                 tran.Rollback();
+                if (isNewDoc)
+                {
+                    idTextBox.Text = "";
+                    btnId.Text = "";
+                    adjcbll.adj1.adjId = 0;
+                }
                 DisplayMessageBoxAdv(Text, "SaveError:" + (ex.InnerException ?? ex).Message,
                     BtnType.OK, IconType.Info, "");
                 return false;
