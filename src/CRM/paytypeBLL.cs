@@ -45,12 +45,12 @@ namespace CRM
         public int GetNextId(int paytypeId)
         {
             string strSql = "select * from paytype where paytypeId > " + paytypeId + " order by paytypeId";
-            return db.Query<paytype>(strSql).FirstOrDefault().paytypeId;
+            return db.Query<paytype>(strSql).FirstOrDefault()?.paytypeId ?? paytypeId;
         }
         public int GetPriorId(int paytypeId)
         {
             string strSql = "select * from paytype where paytypeId < " + paytypeId + " order by paytypeId desc ";
-            return db.Query<paytype>(strSql).FirstOrDefault().paytypeId;
+            return db.Query<paytype>(strSql).FirstOrDefault()?.paytypeId ?? paytypeId;
         }
 
 
