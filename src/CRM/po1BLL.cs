@@ -13,7 +13,7 @@ namespace CRM
 
         public int GetItemCountByID(int poId)
         {
-            string strSql = "select * from po1 where poId != " + poId;
+            string strSql = "select * from po1 where poId = " + poId;
             return db.Query<po1>(strSql).Count();
         }
         public po1BLL.BizDate GetFirstBizDateByCmp(int cmpId)
@@ -47,12 +47,12 @@ namespace CRM
         public int GetNextId(int poId)
         {
             string strSql = "select * from po1 where poId > " + poId + " order by poId";
-            return db.Query<po1>(strSql).FirstOrDefault().poId;
+            return db.Query<po1>(strSql).FirstOrDefault()?.poId ?? poId;
         }
         public int GetPriorId(int poId)
         {
             string strSql = "select * from po1 where poId < " + poId + " order by poId desc ";
-            return db.Query<po1>(strSql).FirstOrDefault().poId;
+            return db.Query<po1>(strSql).FirstOrDefault()?.poId ?? poId;
         }
 
 

@@ -29,7 +29,7 @@ namespace CRM
 
         public int GetItemCountByID(int payId)
         {
-            string strsql = "select * from pay1 where payId != " + payId.ToString();
+            string strsql = "select * from pay1 where payId = " + payId.ToString();
             return db.Query<pay1>(strsql).Count();
         }
 
