@@ -13,7 +13,7 @@ namespace CRM
 
         public int GetItemCountByID(int soId)
         {
-            string strSql = "select * from so1 where soId != " + soId;
+            string strSql = "select * from so1 where soId = " + soId;
             return db.Query<so1>(strSql).Count();
         }
         public so1BLL.BizDate GetFirstBizDateByCmp(int cmpId)
@@ -47,12 +47,12 @@ namespace CRM
         public int GetNextId(int soId)
         {
             string strSql = "select * from so1 where soId > " + soId + " order by soId";
-            return db.Query<so1>(strSql).FirstOrDefault().soId;
+            return db.Query<so1>(strSql).FirstOrDefault()?.soId ?? soId;
         }
         public int GetPriorId(int soId)
         {
             string strSql = "select * from so1 where soId < " + soId + " order by soId desc ";
-            return db.Query<so1>(strSql).FirstOrDefault().soId;
+            return db.Query<so1>(strSql).FirstOrDefault()?.soId ?? soId;
         }
 
 
