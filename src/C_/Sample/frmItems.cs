@@ -378,7 +378,7 @@ namespace CRM
                 if (myform.PrimaryID == 0)//表尚未選取明細資料
                 {
                     DisplayMessageBoxAdv(this.Text, Globals.EMessages.Get("ChoiceDataFirst"), BtnType.OK, IconType.Info);
-                    return rtn;
+                    return false;
                 }
                 //表尚未選取明細資料
                 int id = 0;
@@ -853,6 +853,7 @@ namespace CRM
                 this.txtImgFile1.Text = "";
                 itemimages itemimage = new itemimages();
                 itemimage = new itemimagesBLL().GetitemimageBybarcodeId(itemc.items.barcodeId);
+                this.picBox1.Image = null;
                 if (itemimage != null)
                 {
                     if (itemimage.image1 != null)
@@ -1103,7 +1104,7 @@ namespace CRM
                         sellp1 = itemc.items.sellp1,
                         sellp2 = itemc.items.sellp2,
                         remark = itemc.items.remark,
-                        createdby = 1,
+                        createdby = myform.UserId,
                         created = createtime
                     }, transaction: tx);
 
@@ -1147,7 +1148,7 @@ namespace CRM
                         sellp1 = itemc.items.sellp1,
                         sellp2 = itemc.items.sellp2,
                         remark = itemc.items.remark,
-                        updatedby = 1,
+                        updatedby = myform.UserId,
                         updated = createtime,
                         barcodeId = idTextBox.Text
                     },transaction: tx);
@@ -1361,10 +1362,20 @@ namespace CRM
                     fStream.Close();
                     return;
                 }
-                BinaryReader br = new BinaryReader(fStream);
-                img = br.ReadBytes((int)fStream.Length);
-                picBox.Image = Eisk.Helpers.Misc.byteArrayToImage(img);
-                fStream.Close();
+                try
+                {
+                    BinaryReader br = new BinaryReader(fStream);
+                    img = br.ReadBytes((int)fStream.Length);
+                    picBox.Image = Eisk.Helpers.Misc.byteArrayToImage(img);
+                }
+                catch (Exception ex)
+                {
+                    DisplayMessageBoxAdv(this.Text, "ImgFile:" + ex.Message, fmBaseData.BtnType.OK, fmBaseData.IconType.Error, this.Name);
+                }
+                finally
+                {
+                    fStream.Close();
+                }
             }
         }
 
