@@ -7,7 +7,8 @@ namespace CRM
     {
         protected override void WndProc(ref Message m)
         {
-            this.Size = new Size(this.Parent.Size.Width,42);
+            if (this.Parent != null)
+                this.Size = new Size(this.Parent.Size.Width,42);
             this.Dock = System.Windows.Forms.DockStyle.Top;
             base.WndProc(ref m);
             using (Graphics g = this.CreateGraphics())
