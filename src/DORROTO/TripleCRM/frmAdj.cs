@@ -462,7 +462,7 @@ namespace CRM
                 if (myform.PrimaryID == 0)
                 {
                     DisplayMessageBoxAdv(this.Text, Globals.EMessages.Get("ChoiceDataFirst"), BtnType.OK, IconType.Info, "");
-                    return flag;
+                    return false;
                 }
                 int pkey = 0;
                 if (sdQry.ActiveRow != null)
