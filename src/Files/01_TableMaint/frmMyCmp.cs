@@ -221,11 +221,11 @@ namespace CRM
         }
         private void ssn_Change(object sender, ChangeEventArgs e)
         {
-            if (ssn.Focused && sd.ActiveRowIndex > 0)
+            if (ssn.Focused && sd.ActiveRowIndex >= 0)
             {
                 Do_ssn_Change_Update(sd.ActiveRowIndex);
             }
-            else if (ssnP.Focused && sdP.ActiveRowIndex > 0)
+            else if (ssnP.Focused && sdP.ActiveRowIndex >= 0)
             {
                 Do_ssnP_Change_Update(sdP.ActiveRowIndex);
             }
