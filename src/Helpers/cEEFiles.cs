@@ -71,7 +71,7 @@ namespace CRM.Helpers
         {
             //Decompress file name
             byte[] bytes = new byte[sizeof(int)];
-            int Readed = zipStream.Read(bytes, 0, sizeof(int));
+            int Readed = ReadFully(zipStream, bytes, 0, sizeof(int));
             if (Readed < sizeof(int))
                 return false;
 
@@ -80,7 +80,7 @@ namespace CRM.Helpers
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < iNameLen; i++)
             {
-                zipStream.Read(bytes, 0, sizeof(char));
+                ReadFully(zipStream, bytes, 0, sizeof(char));
                 char c = BitConverter.ToChar(bytes, 0);
                 sb.Append(c);
             }
@@ -88,7 +88,7 @@ namespace CRM.Helpers
 
             //Decompress file content
             bytes = new byte[sizeof(int)];
-            zipStream.Read(bytes, 0, sizeof(int));
+            ReadFully(zipStream, bytes, 0, sizeof(int));
             int iFileLen = BitConverter.ToInt32(bytes, 0);
 
             bytes = new byte[iFileLen];
@@ -115,6 +115,19 @@ namespace CRM.Helpers
                 outFile.Write(bytes, 0, iFileLen);
 
             return true;
+        }
+
+        private static int ReadFully(Stream s, byte[] buf, int offset, int count)
+        {
+            int total = 0;
+            while (total < count)
+            {
+                int n = s.Read(buf, offset + total, count - total);
+                if (n <= 0)
+                    break;
+                total += n;
+            }
+            return total;
         }
 
     }
