@@ -43,7 +43,7 @@ namespace CRM
             }
             if (MessageBox.Show(Globals.EMessages.Get("RemoveFileLink"), "Help", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                images = new List<System.Drawing.Image>();
+                images.Clear();
             }
         }
 
