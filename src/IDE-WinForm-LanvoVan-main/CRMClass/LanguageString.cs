@@ -13,15 +13,17 @@ namespace CRM
 {
     public class ButtonCellTypePOS : ButtonCellType
     {
+        private Color textColor = Color.Black;
+
         public Color TextColor
         {
             get
             {
-                return Color.Black;
+                return textColor;
             }
             set
             {
-                TextColor = value;
+                textColor = value;
             }
         }
 
