@@ -49,12 +49,12 @@ namespace CRM
         public int GetNextId(int tagsoId)
         {
             string sql = "select * from tagso where tagsoId > " + tagsoId.ToString() + " order by tagsoId";
-            return db.Query<tagso>(sql).FirstOrDefault().tagsoId;
+            return db.Query<tagso>(sql).FirstOrDefault()?.tagsoId ?? tagsoId;
         }
         public int GetPriorId(int tagsoId)
         {
             string sql = "select * from tagso where tagsoId < " + tagsoId.ToString() + " order by tagsoId desc ";
-            return db.Query<tagso>(sql).FirstOrDefault().tagsoId;
+            return db.Query<tagso>(sql).FirstOrDefault()?.tagsoId ?? tagsoId;
         }
         public int GetTotalCount()
         {
