@@ -44,13 +44,13 @@ namespace CRM
         public int GetNextId(int Id)
         {
             string strsql = "select * from itemimages where Id > " + Id.ToString() + " order by Id";
-            return db.Query<itemimages>(strsql).FirstOrDefault().Id;
+            return db.Query<itemimages>(strsql).FirstOrDefault()?.Id ?? Id;
         }
 
         public int GetPriorId(int Id)
         {
             string strsql = "select * from itemimages where Id < " + Id.ToString() + " order by Id desc ";
-            return db.Query<itemimages>(strsql).FirstOrDefault().Id;
+            return db.Query<itemimages>(strsql).FirstOrDefault()?.Id ?? Id;
         }
 
         public int GetTotalCount()
