@@ -84,13 +84,13 @@ namespace CRM
         public int GetNextId(int barcodeId)
         {
             string strsql = "select * from items where barcodeId > " + barcodeId.ToString() + " order by barcodeId";
-            return db.Query<items>(strsql).FirstOrDefault().barcodeId;
+            return db.Query<items>(strsql).FirstOrDefault()?.barcodeId ?? barcodeId;
         }
 
         public int GetPriorId(int barcodeId)
         {
             string strsql = "select * from items where barcodeId < " + barcodeId.ToString() + " order by barcodeId desc ";
-            return db.Query<items>(strsql).FirstOrDefault().barcodeId;
+            return db.Query<items>(strsql).FirstOrDefault()?.barcodeId ?? barcodeId;
         }
 
         public int GetTotalCount()
