@@ -51,13 +51,13 @@ namespace CRM
         public int GetNextId(int itemtypeId)
         {
             string strsql = "select * from itemtype where itemtypeId > " + itemtypeId.ToString() + " order by itemtypeId";
-            return db.Query<itemtype>(strsql).FirstOrDefault().itemtypeId;
+            return db.Query<itemtype>(strsql).FirstOrDefault()?.itemtypeId ?? itemtypeId;
         }
 
         public int GetPriorId(int itemtypeId)
         {
             string strsql = "select * from itemtype where itemtypeId < " + itemtypeId.ToString() + " order by itemtypeId desc ";
-            return db.Query<itemtype>(strsql).FirstOrDefault().itemtypeId;
+            return db.Query<itemtype>(strsql).FirstOrDefault()?.itemtypeId ?? itemtypeId;
         }
 
         public int GetTotalCount()
