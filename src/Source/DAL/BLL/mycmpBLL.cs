@@ -85,13 +85,13 @@ namespace CRM
         public int GetNextId(int cmpId)
         {
             string strsql = "select * from mycmp where cmpId > " + cmpId.ToString() + " order by cmpId";
-            return db.Query<mycmp>(strsql).FirstOrDefault().cmpId;
+            return db.Query<mycmp>(strsql).FirstOrDefault()?.cmpId ?? cmpId;
         }
 
         public int GetPriorId(int cmpId)
         {
             string strsql = "select * from mycmp where cmpId < " + cmpId.ToString() + " order by cmpId desc ";
-            return db.Query<mycmp>(strsql).FirstOrDefault().cmpId;
+            return db.Query<mycmp>(strsql).FirstOrDefault()?.cmpId ?? cmpId;
         }
 
         public int GetTotalCount()
