@@ -54,13 +54,13 @@ namespace CRM
         public int GetNextId(int payId)
         {
             string strsql = "select * from pay1 where payId > " + payId.ToString() + " order by payId";
-            return db.Query<pay1>(strsql).FirstOrDefault().payId;
+            return db.Query<pay1>(strsql).FirstOrDefault()?.payId ?? payId;
         }
 
         public int GetPriorId(int payId)
         {
             string strsql = "select * from pay1 where payId < " + payId.ToString() + " order by payId desc ";
-            return db.Query<pay1>(strsql).FirstOrDefault().payId;
+            return db.Query<pay1>(strsql).FirstOrDefault()?.payId ?? payId;
         }
 
         public int GetTotalCount()
