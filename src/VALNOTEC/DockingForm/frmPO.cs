@@ -690,7 +690,7 @@ namespace CRM
                     DisplayMessageBoxAdv(this.Text,
                     Globals.EMessages.Get("ChoiceDataFirst"),
                     BtnType.OK, IconType.Info, "");
-                    return result;
+                    return false;
                 }
                 #endregion
 
