@@ -17,7 +17,7 @@ namespace CRM
 
         public dtNowfmDB GetDateTimeFromDB()
         {
-            string sqry = "select now() from apsettings " ;
+            string sqry = "select now() as DateTimeNow from apsettings " ;
             dtNowfmDB item = db.Query<dtNowfmDB>(sqry).FirstOrDefault();
             return item;
         }
