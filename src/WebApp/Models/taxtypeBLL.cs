@@ -54,13 +54,13 @@ namespace CRM
         public int GetNextId(int taxtypeId)
         {
             string sqry = "select * from taxtype where taxtypeId > " + taxtypeId.ToString() + " order by taxtypeId";
-            int nextId = db.Query<taxtype>(sqry).FirstOrDefault().taxtypeId;
+            int nextId = db.Query<taxtype>(sqry).FirstOrDefault()?.taxtypeId ?? taxtypeId;
             return nextId;
         }
         public int GetPriorId(int taxtypeId)
         {
             string sqry = "select * from taxtype where taxtypeId < " + taxtypeId.ToString() + " order by taxtypeId desc ";
-            int priorId = db.Query<taxtype>(sqry).FirstOrDefault().taxtypeId;
+            int priorId = db.Query<taxtype>(sqry).FirstOrDefault()?.taxtypeId ?? taxtypeId;
             return priorId;
         }
         public int GetTotalCount()
