@@ -142,7 +142,7 @@ namespace CRM
                 chkTaxType3.Checked = false;
 
                 txtEmpno.Text = "admin";
-                txtPassw.Text = "admin168";
+                txtPassw.Text = "";
 
                 txtRptSOTitle.Text = "";
                 txtRptPOTitle.Text = "";
