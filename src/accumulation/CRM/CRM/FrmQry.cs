@@ -418,6 +418,7 @@ namespace CRM
 
                 if (QryTable == "cmp" || QryTable == "vCust" || QryTable == "vSupp")
                 {
+                    query += " a left join cmptype b on a.cmptypeId = b.cmptypeId";
                     if (keyword != "")
                     {
                         str = str + " and [" + field + "] like '%" + keyword + "%'";
@@ -491,7 +492,7 @@ namespace CRM
                     }
                     if (QryItemType == "IsUse")
                     {
-                        str = str + " and isUse = True ";
+                        str = str + " and isUse = 1 ";
                     }
                 }
                 else if (QryTable == "apsettingList")
