@@ -877,7 +877,7 @@ namespace CRM
             {
                 int rowIndex = 0; int ColIndex = 0;
                 ssnFileOrg.Search(0, strSearch, false, false, false, true, 0, 0, sdFileOrg.Rows.Count, sdFileOrg.Columns.Count, ref rowIndex, ref ColIndex);
-                sdDetail.Cells[rowIndex, ColIndex].Text = strValue;
+                if (rowIndex > -1 && ColIndex > -1) sdDetail.Cells[rowIndex, ColIndex].Text = strValue;
                 if (strSearch == "$MailType$")
                 {
                     SetMailType();
