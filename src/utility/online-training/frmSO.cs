@@ -38,7 +38,7 @@ namespace CRM
                 {
                     DisplayMessageBoxAdv(this.Text, Globals.EMessages.Get("ChoiceDataFirst"),
                         BtnType.OK, IconType.Info);
-                    return IsChecked;
+                    return false;
                 }
 
                 //其他沒有在主資料按下 F2
