@@ -668,26 +668,22 @@ namespace CRM
         #region ==========  BEFORE GO START ==========
         public override int BeforeGoLast()
         {
-            bool PKexists = true;
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Last, myform.PrimaryID, PKexists);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Last, myform.PrimaryID, true);
             return myform.PrimaryID;
         }
         public override int BeforeGoNext()
         {
-            bool PKexists = true;
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Next, myform.PrimaryID, PKexists);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Next, myform.PrimaryID, true);
             return myform.PrimaryID;
         }
         public override int BeforeGoPrior()
         {
-            bool PKexists = true;
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Prior, myform.PrimaryID, PKexists);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Prior, myform.PrimaryID, true);
             return myform.PrimaryID;
         }
         public override int BeforeGoFirst()
         {
-            bool PKexists = true;
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.First, myform.PrimaryID, PKexists);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.First, myform.PrimaryID, true);
             return myform.PrimaryID;
         }
         public override void AfterGo()

@@ -779,34 +779,30 @@ namespace CRM
         #region BeforeGo
         public override int BeforeGoLast()
         {
-            bool isLast = true;
             myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Last,
-                myform.PrimaryID, isLast);
+                myform.PrimaryID, true);
             return myform.PrimaryID;
         }
 
         public override int BeforeGoNext()
         {
-            bool isLast = true;
             myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Next,
-                myform.PrimaryID, isLast);
+                myform.PrimaryID, true);
             return myform.PrimaryID;
 
         }
 
         public override int BeforeGoPrior()
         {
-            bool isLast = true;
             myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Prior,
-                myform.PrimaryID, isLast);
+                myform.PrimaryID, true);
             return myform.PrimaryID;
         }
 
         public override int BeforeGoFirst()
         {
-            bool isLast = true;
             myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.First,
-                myform.PrimaryID, isLast);
+                myform.PrimaryID, true);
             return myform.PrimaryID;
         }
 

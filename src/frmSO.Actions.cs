@@ -146,28 +146,23 @@ namespace CRM
         #region BeforeGoFirst, BeforeGoPrior, BeforeGoNext, BeforeGoLast, AfterGo
         public override int BeforeGoLast()
         {
-            bool IsChecked = true;
-
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Last, myform.PrimaryID, IsChecked);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Last, myform.PrimaryID, true);
 
             return myform.PrimaryID;
         }
         public override int BeforeGoNext()
         {
-            bool IsChecked = true;
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Next, myform.PrimaryID, IsChecked);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Next, myform.PrimaryID, true);
             return myform.PrimaryID;
         }
         public override int BeforeGoPrior()
         {
-            bool IsChecked = true;
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Prior, myform.PrimaryID, IsChecked);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.Prior, myform.PrimaryID, true);
             return myform.PrimaryID;
         }
         public override int BeforeGoFirst()
         {
-            bool IsChecked = true;
-            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.First, myform.PrimaryID, IsChecked);
+            myform.PrimaryID = sdQ.GoActionBase(sdControls.GoActions.First, myform.PrimaryID, true);
             return myform.PrimaryID;
         }
 
